@@ -1,0 +1,8 @@
+namespace Raltalin.Business {
+	/// <summary>
+	/// Values are stored as numbers, so members must keep their values.
+	/// </summary>
+	public enum TrusteeType {
+		Raltalin = 1, Underarig = 2
+	}
+}

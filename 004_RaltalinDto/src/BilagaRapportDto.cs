@@ -1,0 +1,50 @@
+using System.Collections.Generic;
+
+namespace Raltalin.Dto
+{
+    /// <summary>
+    /// This DTO class holds BilagaRapport items.
+    /// </summary>
+    public class BilagaRapportDto
+    {
+        /// <summary>
+        /// Current year.
+        /// </summary>
+        public virtual int Ar { get; set; }
+
+        /// <summary>
+        /// Identifies period (quarter one - four).
+        /// </summary>
+        public virtual int PeriodId { get; set; }
+
+        /// <summary>
+        /// Name of huvudman.
+        /// </summary>
+        public virtual string HuvudmanNamn { get; set; }
+
+        /// <summary>
+        /// Reference to corresponding huvudman entry in database.
+        /// </summary>
+        public virtual int HuvudmanId { get; set; }
+
+        /// <summary>
+        /// Period start date.
+        /// </summary>
+        public virtual string PeriodStart { get; set; }
+
+        /// <summary>
+        /// Period end date.
+        /// </summary>
+        public virtual string PeriodSlut { get; set; }
+
+        /// <summary>
+        /// List of Bilaga items which shall be listed according to the report template.
+        /// </summary>
+        public virtual List<BilagaDto> Bilagor { get; set; }
+
+        /// <summary>
+        /// Logotype item.
+        /// </summary>
+        public virtual LogotypDto Logotyp { get; set; }
+    }
+}

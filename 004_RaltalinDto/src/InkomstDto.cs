@@ -1,0 +1,16 @@
+namespace Raltalin.Dto {
+	/// <summary>
+	/// This has the same shape as UtgiftDto, and BilagaNr here is an int while KontoDto.BilagaNr is
+	/// a string.
+	/// </summary>
+	public class InkomstDto {
+		public virtual int Id { get; set; }
+		public virtual string Namn { get; set; }
+		public virtual string Notering { get; set; }
+		public virtual int BilagaNr { get; set; }
+		public virtual int HuvudmanId { get; set; }
+		public virtual int KontoplanId { get; set; }
+		public virtual bool Skattepliktig { get; set; }
+		public virtual int Kod { get; set; }
+	}
+}
