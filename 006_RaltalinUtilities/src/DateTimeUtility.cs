@@ -4,9 +4,9 @@ using System.Globalization;
 namespace Raltalin.Utilities
 {
 	/// <summary>
-	/// Summary description for CalenderUtility
+	/// Date and time helpers (formerly CalenderUtility).
 	/// </summary>
-	public abstract class CalenderUtility
+	public abstract class DateTimeUtility
 	{
 		#region Constants
 		private const int APRIL = 4;
@@ -283,6 +283,64 @@ namespace Raltalin.Utilities
 					endDay = newDate.AddDays(DateTime.DaysInMonth(year,DECEMBER)-1).DayOfYear;
 					break;
 			}
+		}
+
+		/// <summary>
+		/// The date of a day of the year; day 1 is 1 January.
+		/// </summary>
+		public static DateTime GetDateFromYearAndDayAsDateTime(int pYear, int pDayInYear)
+		{
+			return new DateTime(pYear, 1, 1).AddDays(pDayInYear - 1);
+		}
+
+		/// <summary>
+		/// The Swedish name of a month, 1 to 12.
+		/// </summary>
+		public static string GetManadNamn(int pMonth)
+		{
+			return GetMonthFromDayInYear(2001, new DateTime(2001, pMonth, 1).DayOfYear, false);
+		}
+
+		/// <summary>
+		/// The last date of the month of the given date.
+		/// </summary>
+		public static DateTime GetLastDateOfMonth(DateTime pDate)
+		{
+			return new DateTime(pDate.Year, pDate.Month, DateTime.DaysInMonth(pDate.Year, pDate.Month));
+		}
+
+		/// <summary>
+		/// The birth date (yyyy-MM-dd) in a personnummer such as 19450312-1234 or 450312-1234, or ""
+		/// when it holds none. A six-digit date is placed in the last hundred years.
+		/// </summary>
+		public static string GetDatumFromPersonnummer(string pPersonnummer)
+		{
+			string digits = pPersonnummer.Split('-', '+')[0].Trim();
+			if (digits.Length == 6)
+			{
+				int century = DateTime.Today.Year / 100;
+				if (Convert.ToInt32(digits.Substring(0, 2)) > DateTime.Today.Year % 100 || pPersonnummer.Contains("+"))
+				{
+					century--;
+				}
+				digits = century + digits;
+			}
+			DateTime date;
+			return digits.Length == 8 && DateTime.TryParseExact(digits, "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out date)
+				? date.ToString("yyyy-MM-dd") : "";
+		}
+
+		/// <summary>
+		/// Age in whole years at pDate of someone born on pBirthDate.
+		/// </summary>
+		public static int CalculateAge(DateTime pBirthDate, DateTime pDate)
+		{
+			int age = pDate.Year - pBirthDate.Year;
+			if (pDate < pBirthDate.AddYears(age))
+			{
+				age--;
+			}
+			return age;
 		}
 
 		//Time related

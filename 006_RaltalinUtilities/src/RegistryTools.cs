@@ -4,9 +4,9 @@ using Microsoft.Win32;
 namespace Raltalin.Utilities
 {
 	/// <summary>
-	/// RegistryTool
+	/// RegistryTools
 	/// </summary>
-	public static class RegistryTool
+	public static class RegistryTools
 	{
 		/// <summary>
 		/// GetApplicationRegistryKey
