@@ -124,7 +124,7 @@ namespace Raltalin.Business
             {
                 return Make2018_1_0_0_Update();
             }
-            else if (pDbVersion.StartsWith("2018.2.0.0"))
+            else if (pDbVersion.StartsWith("2018.1.0.0"))
             {
                 return Make2018_2_0_0_Update();
             }

@@ -110,8 +110,7 @@ namespace Raltalin.Business
     public int Add(AutoTransactionDto pAutoTransactionDto)
     {
      
-       // An existing Id means the caller is editing, so this goes to Update. Update in turn calls
-       // Add when its own update does not affect exactly one row.
+       // An existing Id means the caller is editing, so this goes to Update.
        if (pAutoTransactionDto.Id>0)
         {
           return Update(pAutoTransactionDto);
@@ -120,8 +119,10 @@ namespace Raltalin.Business
       using (var data = new Raltalin.Data.AutoTransactionData())
       {
         // om autotransaktion finns redan,uppdatera och avbryt
-        if (data.GetByOriginTransactionId(pAutoTransactionDto.UrsprungsTransaktionId)!=null)
+        var lExisting = data.GetByOriginTransactionId(pAutoTransactionDto.UrsprungsTransaktionId);
+        if (lExisting != null)
         {
+          pAutoTransactionDto.Id = lExisting.Id;
           // The return value of Update is discarded here, so callers get 0 rather than an id for a
           // duplicate origin.
           Update(pAutoTransactionDto);
@@ -185,8 +186,8 @@ namespace Raltalin.Business
     }
 
     /// <summary>
-    /// Updates the auto transaction and its current request. An Id of 0 or less, or an update that
-    /// does not affect exactly one row, is handled by Add instead.
+    /// Updates the auto transaction and its current request. An Id of 0 or less is handled by Add
+    /// instead; an update that does not affect exactly one row gives -1.
     /// </summary>
     public int Update(AutoTransactionDto pAutoTransactionDto)
     {
@@ -198,6 +199,7 @@ namespace Raltalin.Business
           {
             return data.UpdateTransactionRequest(pAutoTransactionDto);
           }
+          return -1;
         }
         return Add(pAutoTransactionDto);
       }

@@ -255,7 +255,7 @@ namespace Raltalin.Business
 
         private List<VerifikationDto> GetUtgifter(int pPeriodId)
         {
-            List<VerifikationDto> lVerifikationDto = BusinessManager.GetTransactionsEntries(CommonEnums.TransaktionTyp.Betala, pPeriodId).GetAll(true, CommonEnums.TransaktionTyp.Betala, true, CommonEnums.Nummerformat.Xxxx_Xx);
+            List<VerifikationDto> lVerifikationDto = BusinessManager.GetTransactionsEntries(CommonEnums.TransaktionTyp.Utgift, pPeriodId).GetAll(true, CommonEnums.TransaktionTyp.Utgift, true, CommonEnums.Nummerformat.Xxxx_Xx);
 
             foreach (VerifikationDto item in lVerifikationDto)
             {

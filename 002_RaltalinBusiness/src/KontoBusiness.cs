@@ -19,8 +19,6 @@ namespace Raltalin.Business
         /// <param name="pAccountType">0 - Bankmedel, 1 - Bankmedel ej arkiverade, 2 - Övrigt bankmedel, 3 - Aktieägarbok, 4 - Depåer, 5 - Bevakningskonto</param>
         public KontoBusiness(int pPeriodId, CommonEnums.KontoTyp pAccountType)
         {
-            // The period id is also used as the year when day-of-year values are turned into
-            // dates, as in GetAll and GetBalance.
             PeriodId = pPeriodId;
             Kontotyp = pAccountType;
         }
@@ -64,9 +62,9 @@ namespace Raltalin.Business
                 {
                     // OfSparr is the display form of the OverformyndarSparr flag, "Ja" or "Nej".
                     dto.OfSparr = dto.OverformyndarSparr ? "Ja" : "Nej";
-                    // DagIAr is a day number within the year PeriodId. For example, period 2020
+                    // DagIAr is a day number within the account's year. For example, year 2020
                     // and day 32 give 1 February 2020.
-                    dto.DatumStartSaldo = DateTimeUtility.GetDateFromYearAndDayAsDateTime(PeriodId, dto.DagIAr);
+                    dto.DatumStartSaldo = DateTimeUtility.GetDateFromYearAndDayAsDateTime(dto.Ar, dto.DagIAr);
                     dto.StartSaldoFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.StartSaldo, pNummerformat);
                     dto.SlutSaldoFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.SlutSaldo, pNummerformat);
                     dto.SaldoForandringFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.SaldoForandring, pNummerformat);
@@ -136,7 +134,7 @@ namespace Raltalin.Business
                 if (dto.SlutSaldo == 0)
                 {
                     dto.OfSparr = dto.OverformyndarSparr ? "Ja" : "Nej";
-                    dto.DatumStartSaldo = DateTimeUtility.GetDateFromYearAndDayAsDateTime(PeriodId, dto.DagIAr);
+                    dto.DatumStartSaldo = DateTimeUtility.GetDateFromYearAndDayAsDateTime(dto.Ar, dto.DagIAr);
                     dto.StartSaldoFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.StartSaldo, pNummerformat);
                     dto.SlutSaldoFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.SlutSaldo, pNummerformat);
                     dto.SaldoForandringFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.SaldoForandring, pNummerformat);
@@ -198,7 +196,7 @@ namespace Raltalin.Business
                     if (dto.DatumStartSaldo.DayOfYear > lPeriodStartMonthAsDay)
                     {
                         dto.OfSparr = dto.OverformyndarSparr ? "Ja" : "Nej";
-                        dto.DatumStartSaldo = DateTimeUtility.GetDateFromYearAndDayAsDateTime(PeriodId, dto.DagIAr);
+                        dto.DatumStartSaldo = DateTimeUtility.GetDateFromYearAndDayAsDateTime(dto.Ar, dto.DagIAr);
                         dto.StartSaldoFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.StartSaldo, pNummerformat);
                         dto.SlutSaldoFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.SlutSaldo, pNummerformat);
                         dto.SaldoForandringFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.SaldoForandring, pNummerformat);
@@ -230,8 +228,6 @@ namespace Raltalin.Business
                     // Kontotyp is taken from this object, not from the stored row, so the DTO
                     // always shows the type this business object was created for.
                     lAccountDto.Kontotyp = ((int) Kontotyp);
-                    // Unlike GetAll, the date is built from the account's own Ar and not from
-                    // PeriodId.
                     lAccountDto.DatumStartSaldo = DateTimeUtility.GetDateFromYearAndDayAsDateTime(lAccountDto.Ar, lAccountDto.DagIAr);
                     lAccountDto.StartSaldoFormatterad = FormatUtility.FormatAmountToPresentationValue(lAccountDto.StartSaldo, pNummerformat);
                     lAccountDto.SlutSaldoFormatterad = FormatUtility.FormatAmountToPresentationValue(lAccountDto.SlutSaldo, pNummerformat);
@@ -369,7 +365,7 @@ namespace Raltalin.Business
             long? amount;
             amount = null;
 
-            DateTime dag = DateTimeUtility.GetDateFromYearAndDayAsDateTime(PeriodId, pDag);
+            DateTime dag = DateTimeUtility.GetDateFromYearAndDayAsDateTime(BusinessManager.GetYearByPeriodId(PeriodId), pDag);
 
             var businessBankTransaction = BusinessManager.GetTransaktionsposter(PeriodId);
 

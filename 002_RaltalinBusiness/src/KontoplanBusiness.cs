@@ -507,14 +507,14 @@ namespace Raltalin.Business
             {
                 using (UtgiftData data = new UtgiftData())
                 {
-                    var list = data.GetAllBySchemeIdAndKod(pKontoplanId, 1);
+                    var list = data.GetAllBySchemeIdAndKod(pKontoplanId, (int)pKod);
                     return list.Count;
                 }
             }
 
             using (InkomstData data = new InkomstData())
             {
-                var list = data.GetAllBySchemeIdAndKod(pKontoplanId, 2);
+                var list = data.GetAllBySchemeIdAndKod(pKontoplanId, (int)pKod);
                 return list.Count;
             }
         }

@@ -15,13 +15,11 @@ namespace Raltalin.Business
         public OverforingBusiness(int pPeriodId)
         {
             PeriodId = pPeriodId;
-            mPeriodId = pPeriodId;
         }
 
-        readonly int mPeriodId;
+        int mPeriodId => PeriodId;
         /// <summary>
-        /// Set from the constructor, but the data calls below use the readonly mPeriodId, so
-        /// changing PeriodId later does not change which period is queried.
+        /// Set from the constructor; the data calls below read it through mPeriodId.
         /// </summary>
         public int PeriodId { get; set; }
         

@@ -354,8 +354,7 @@ namespace Raltalin.Data
             try
             {
                 var parameter = new SQLiteParameter { ParameterName = "autotransactionid", SQLiteType = SQLiteType.Integer, Value = pAutoTransactionId };
-                // As in GetAll, the reader is not disposed here, and an empty result gives an
-                // empty list, never null.
+                // As in GetAll, an empty result gives an empty list, never null.
                 var dataReader = DataManager.ExecuteReaderCommand(SqlStatements.SELECT_TRANSACTIONREQUEST_BYAUTOTRANSACTIONID, parameter);
                 while (dataReader.Read())
                 {
@@ -374,6 +373,7 @@ namespace Raltalin.Data
                     requestDtoList.Add(requestDto);
                 }
 
+                dataReader.Dispose();
                 return requestDtoList;
             }
             catch (Exception ouch)
@@ -411,11 +411,10 @@ namespace Raltalin.Data
 
             try
             {
-                // The reader is not disposed in this method; an empty period gives an empty list
-                // rather than null.
+                // An empty period gives an empty list rather than null.
                 var dataReader = DataManager.ExecuteReaderCommand(
                     SqlStatements.SELECT_CURRENT_TRANSACTIONREQUEST_ALL_BY_PERIODID,
-                    new SQLiteParameter("periodid", SQLiteType.Integer, pPeriodId));
+                    new SQLiteParameter("periodid", SQLiteType.Integer) { Value = pPeriodId });
 
                 while (dataReader.Read())
                 {
@@ -434,6 +433,7 @@ namespace Raltalin.Data
                     requestDtoList.Add(requestDto);
                 }
 
+                dataReader.Dispose();
                 return requestDtoList;
             }
             catch (Exception ouch)
@@ -450,7 +450,7 @@ namespace Raltalin.Data
                 // with no requests gives 0.
                 return DataManager.ExecuteScalarCommandAsInt(
                     SqlStatements.COUNT_CURRENT_TRANSACTIONREQUESTS,
-                    new SQLiteParameter("periodid", SQLiteType.Integer, pPeriodId));
+                    new SQLiteParameter("periodid", SQLiteType.Integer) { Value = pPeriodId });
             }
             catch (Exception ouch)
             {

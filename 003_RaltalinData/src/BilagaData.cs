@@ -330,7 +330,7 @@ namespace Raltalin.Data
 
                 // The attachment id has to be read before the delete, because the row is gone
                 // afterwards and its documents are found by that id.
-                int lAttachmentid = DataManager.ExecuteScalarCommandAsInt(SqlStatements.SELECT_ATTACHMENTS_ID_BY_PERIOD_AND_ATTACHMENTNO);
+                int lAttachmentid = DataManager.ExecuteScalarCommandAsInt(SqlStatements.SELECT_ATTACHMENTS_ID_BY_PERIOD_AND_ATTACHMENTNO, lSqLiteParameterList);
                 int lResultat = DataManager.ExecuteCommand(SqlStatements.DELETE_ATTACHMENTS_BY_ATTACHMENTNO, lSqLiteParameterList);
 
                 if (lResultat > 0)

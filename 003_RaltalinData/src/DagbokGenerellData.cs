@@ -92,7 +92,7 @@ namespace Raltalin.Data {
 				dbParameters[1].Value = pToDate.AddDays(1);
 				// The parameter names "datefrom" and "dateto" must match the placeholders in the
 				// statement.
-				IDataReader reader = DataManager.ExecuteReaderCommand($"{SqlStatements.SELECT_DIARIUMGENERAL_ALL}{sortOrder}", dbParameters);
+				IDataReader reader = DataManager.ExecuteReaderCommand($"{SqlStatements.SELECT_DIARIUMGENERAL_ALL_BY_DATE}{sortOrder}", dbParameters);
 				while (reader.Read()) {
 					DagbokGenerellDto dagbokGenerellDto = new DagbokGenerellDto {
 						Id = Convert.ToInt32(reader["id"]),

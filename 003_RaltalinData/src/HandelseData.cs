@@ -155,8 +155,7 @@ namespace Raltalin.Data {
 		public int CountDrivelogsUsingEventType(string pContactName) {
 			try {
 				SQLiteParameter dbParameter = new SQLiteParameter("name", SQLiteType.NVarChar) { Value = pContactName };
-				// Runs the same count statement as CountEventsUsingEventType(string).
-				return DataManager.ExecuteScalarCommandAsInt(SqlStatements.COUNT_DIARIUM_USING_EVENTTYPE, dbParameter);
+				return DataManager.ExecuteScalarCommandAsInt(SqlStatements.COUNT_DRIVELOG_USING_EVENTTYPE, dbParameter);
 			}
 			catch (Exception exception) {
 				throw new DataException($"Fel från HandelseData.CountDrivelogsUsingEventType(name)\"{exception.Message}\"");
@@ -167,9 +166,7 @@ namespace Raltalin.Data {
 			try {
 				HandelseTypDto handelseTypDto = GetById(pId);
 				if (handelseTypDto != null) {
-					// Passes the name on to CountEventsUsingEventType, so the result matches that
-					// method for the same id.
-					return CountEventsUsingEventType(handelseTypDto.Namn);
+					return CountDrivelogsUsingEventType(handelseTypDto.Namn);
 				}
 				return 0;
 			}

@@ -205,7 +205,7 @@ namespace Raltalin.Data
           SQLiteType = SQLiteType.String,
           Value = pName
         };
-        DataRow row = this.DataManager.ExecuteRowCommand(SqlStatements.SELECT_INCOME_BY_ID, param);
+        DataRow row = this.DataManager.ExecuteRowCommand(SqlStatements.SELECT_INCOME_BY_NAME, param);
 
         if (row != null)
         {

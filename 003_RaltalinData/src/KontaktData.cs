@@ -223,8 +223,6 @@ namespace Raltalin.Data
                 IDataReader dataReader;
                 
                 {
-                    // This reader is never disposed, unlike the one in GetAll, so it stays open
-                    // until collected.
                     dataReader = DataManager.ExecuteReaderCommand(SqlStatements.SELECT_CONTACTTYPES_ALL);
 
                     while (dataReader.Read())
@@ -238,6 +236,7 @@ namespace Raltalin.Data
                         contactTypeList.Add(kontaktTypDto);
                     }
 
+                    dataReader.Dispose();
                     return contactTypeList;
 
                 }

@@ -56,6 +56,7 @@ namespace Raltalin.Data
                     r.Add(t);
                 }
 
+                read.Dispose();
                 return r;
             }
             catch (Exception e)
@@ -105,6 +106,7 @@ namespace Raltalin.Data
                     a.Add(t);
                 }
 
+                read.Dispose();
                 // Returns r, which is separate from the list a that the loop fills.
                 return r;
                 

@@ -592,6 +592,7 @@ namespace Raltalin.Data
                     r.Add(y);
                 }
 
+                read.Dispose();
                 // An empty table gives an empty list.
                 return r;
             }

@@ -169,10 +169,7 @@ namespace Raltalin.Data
         {
             try
             {
-                // This overload runs the by-id statement, passing only a parameter named "name".
-                // What it returns depends on how that statement and the data manager treat a
-                // parameter name the SQL does not use.
-                var dataRow = this.DataManager.ExecuteRowCommand(SqlStatements.SELECT_EXPENSE_BY_ID, new SQLiteParameter { ParameterName = "name", SQLiteType = SQLiteType.NVarchar, Value = pName });
+                var dataRow = this.DataManager.ExecuteRowCommand(SqlStatements.SELECT_EXPENSE_BY_NAME, new SQLiteParameter { ParameterName = "name", SQLiteType = SQLiteType.NVarchar, Value = pName });
                 if (dataRow != null)
                 {
                     var dto = new UtgiftDto

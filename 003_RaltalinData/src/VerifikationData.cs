@@ -647,9 +647,7 @@ namespace Raltalin.Data
         }
 
         /// <summary>
-        /// Sums one beneficiary's entries of the given type within a day range of a year. The
-        /// method returns long, but the value is read through ExecuteScalarCommandAsInt, so the
-        /// result stays within the Int32 range.
+        /// Sums one beneficiary's entries of the given type within a day range of a year.
         /// </summary>
         public long GetTransaktionerSumma(CommonEnums.TransaktionTyp pTransaktionTyp, int pHuvudmanId, int pAr, int pFromDag, int pTillDag)
         {
@@ -668,7 +666,7 @@ namespace Raltalin.Data
                 parameters[3].Value = pFromDag;
                 parameters[4].Value = pTillDag;
 
-                return DataManager.ExecuteScalarCommandAsInt(Constants.SqlStatements.SELECT_TRANSAKTIONER_SUMMA_AR_TYP_HUVUDMAN, parameters);
+                return Convert.ToInt64(DataManager.ExecuteScalarCommandAsString(Constants.SqlStatements.SELECT_TRANSAKTIONER_SUMMA_AR_TYP_HUVUDMAN, parameters));
             }
             catch (Exception ex)
             {

@@ -148,8 +148,6 @@ namespace Raltalin.Data
             {
                 SQLiteParameter parameter = new SQLiteParameter("beneficiaryid", SQLiteType.Int32) {Value = mHuvudmanId};
 
-                // The reader is not closed here, so it stays open after the loop ends or an
-                // exception is thrown.
                 IDataReader reader = DataManager.ExecuteReaderCommand(SqlStatements.SELECT_YEARS, parameter);
 
                 while (reader.Read())
@@ -165,6 +163,7 @@ namespace Raltalin.Data
                     lista.Add(pAr);
                 }
 
+                reader.Dispose();
                 return lista;
             }
             catch (Exception ex)
@@ -191,6 +190,7 @@ namespace Raltalin.Data
                     lista.Add(year);
                 }
 
+                reader.Dispose();
                 return lista;
             }
             catch (Exception ex)
@@ -333,9 +333,7 @@ namespace Raltalin.Data
         {
             try
             {
-                // These scalar queries bind the client id under the name "id", not
-                // "beneficiaryid", so the parameter name must match the SQL text.
-                SQLiteParameter parameter = new SQLiteParameter("id", SQLiteType.Int32) {Value = mHuvudmanId};
+                SQLiteParameter parameter = new SQLiteParameter("beneficiaryid", SQLiteType.Int32) {Value = mHuvudmanId};
 
                 return DataManager.ExecuteScalarCommandAsInt(SqlStatements.SELECT_YEAR_MOSTRECENT, parameter);
             }
@@ -349,7 +347,7 @@ namespace Raltalin.Data
         {
             try
             {
-                SQLiteParameter parameter = new SQLiteParameter("id", SQLiteType.Int32) {Value = mHuvudmanId};
+                SQLiteParameter parameter = new SQLiteParameter("beneficiaryid", SQLiteType.Int32) {Value = mHuvudmanId};
 
                 return DataManager.ExecuteScalarCommandAsInt(SqlStatements.SELECT_YEAR_FIRST, parameter);
             }

@@ -30,7 +30,7 @@ namespace Raltalin.Enums
             None = Kontoplan,
             Kontant = 5,
             Uttag = 6,
-            OverforingTillKonto = 7
+            OverforingTillKonto = Inkomst
         }
 
         /// <summary>
