@@ -18,6 +18,12 @@ namespace Raltalin.Business {
 		KassabokInkomsterPeriod,
 		KassabokUtgifterPeriod,
 		KontospecifikationUtgift,
-		KontoSpecifikationAlla
+		KontoSpecifikationAlla,
+		// The year-report forms, numbered as CommonEnums.RapportTyp numbers the four annual
+		// report kinds (year or final account, cash or value method).
+		ArBlankett = 1,
+		SlutAr = 2,
+		ArRedovobl = 3,
+		SlutRedovBlanketten = 4
 	}
 }
