@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Text;
@@ -6,6 +7,7 @@ using System.Windows.Forms;
 using System.Xml;
 using Raltalin.Business;
 using Raltalin.Dto;
+using Raltalin.Enums;
 using Raltalin.Utilities;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
@@ -30,6 +32,10 @@ namespace Raltalin.ReportViewer
         readonly string mTransaktionsnamn;
         readonly int mRapportTyp;
         readonly int mSorteringsordning;
+        readonly int mPeriodId;
+        readonly string mParameter1;
+        readonly string mParameter3;
+        readonly string mParameter4;
 
         public readonly int TransaktionsID;
         public readonly int TransaktionsTyp;
@@ -44,9 +50,9 @@ namespace Raltalin.ReportViewer
         #region Constructor
 
         /// <summary>
-        /// Any argument left out keeps its field at 0, or null for the transaction name. A numeric
-        /// argument that is not a valid Int32 makes Convert.ToInt32 throw here, outside the try in
-        /// OpenReportFromTemplate, so the form is never built.
+        /// Any argument left out keeps its field at 0, or null for the transaction name and the
+        /// parameters. A numeric argument that is not a valid Int32 makes Convert.ToInt32 throw
+        /// here, outside the try in OpenReportFromTemplate, so the form is never built.
         /// </summary>
         public ReportViewerForm(string[] pString)
         {
@@ -54,6 +60,16 @@ namespace Raltalin.ReportViewer
             // call creates.
             InitializeComponent();
             Arguments vArguments = new Arguments(pString);
+            // 007 sends the period; the ward and the year follow from it.
+            if (vArguments["periodid"] != null)
+            {
+                mPeriodId = Convert.ToInt32(vArguments["periodid"]);
+                mHuvudmanId = BusinessManager.GetHuvudmanBusiness().GetHuvudmanIdByPeriodId(mPeriodId);
+                mAr = BusinessManager.GetYearByPeriodId(mPeriodId);
+            }
+            mParameter1 = vArguments["parameter1"];
+            mParameter3 = vArguments["parameter3"];
+            mParameter4 = vArguments["parameter4"];
             if (vArguments["huvudmanid"] != null)
             {
                 mHuvudmanId = Convert.ToInt32(vArguments["huvudmanid"]);
@@ -110,8 +126,8 @@ namespace Raltalin.ReportViewer
 
         /// <summary>
         /// Maps a report type number to the setting name of its template. Several types share one
-        /// template: 1 to 4, 6 and 16, 18 and 19, 24 and 25. Types 12, 14, 15, 17, 21, 29 and any
-        /// unlisted number set no name, so mReportName stays null and only mReportsPath reaches
+        /// template: 1 to 4, 6 and 16, 18 and 19, 21 and 22, 24, 25 and 29. Types 12, 14, 15, 17 and
+        /// any unlisted number set no name, so mReportName stays null and only mReportsPath reaches
         /// XmlReader.Create.
         /// </summary>
         private void InitReport()
@@ -213,10 +229,25 @@ namespace Raltalin.ReportViewer
 
                     break;
                 case 21:
-
+                    GetReportName("Bankmedel lista");
                     break;
                 case 29:
-
+                    GetReportName("Verifikationer lista");
+                    break;
+                case 36:
+                    GetReportName("Egendefinerad1");
+                    break;
+                case 37:
+                    GetReportName("Arvodesunderlag");
+                    break;
+                case 38:
+                    GetReportName("Omprövning av förvaltarskap");
+                    break;
+                case 39:
+                    GetReportName("Skuld detalj");
+                    break;
+                case 40:
+                    GetReportName("Dagbokpost");
                     break;
             }
         }
@@ -237,8 +268,8 @@ namespace Raltalin.ReportViewer
                     Telerik.Reporting.Report vReport = (Telerik.Reporting.Report)vXmlSerializer.Deserialize(vReader);
 
                     // Each parameter name used below must exist in the template for that type; a
-                    // missing parameter ends up in the catch. Types not listed here get no
-                    // parameter values, but the report is still shown.
+                    // missing parameter ends up in the catch. Types not listed here get only the
+                    // values set by name after the switch, and the report is still shown.
                     switch (mRapportTyp)
                     {
                         case 1:
@@ -316,8 +347,8 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["Startdag"].Value = mFrandag;
                             vReport.ReportParameters["Slutdag"].Value = mTilldag;
                             // 1 means descending ("fallande") and 0 means any other or absent
-                            // order, as set in the constructor.
-                            vReport.ReportParameters["Sorteringsordning"].Value = mSorteringsordning;
+                            // order, as set in the constructor; the template gets the order's name.
+                            vReport.ReportParameters["Sorteringsordning"].Value = (CommonEnums.Sorteringsordning)mSorteringsordning;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
                         case 10:
@@ -325,10 +356,11 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["Startdag"].Value = mFrandag;
                             vReport.ReportParameters["Slutdag"].Value = mTilldag;
-                            vReport.ReportParameters["Sorteringsordning"].Value = mSorteringsordning;
+                            vReport.ReportParameters["Sorteringsordning"].Value = (CommonEnums.Sorteringsordning)mSorteringsordning;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
                         case 7:
+                        case 37:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
@@ -341,9 +373,11 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
+                        case 21:
                         case 22:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
+                            vReport.ReportParameters["Rapporttyp"].Value = mRapportTyp;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
                         case 26:
@@ -365,6 +399,7 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
                         case 25:
+                        case 29:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["Verifikationtyp"].Value = mRapportTyp;
@@ -404,7 +439,24 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
+                        case 39:
+                            vReport.ReportParameters["SkuldId"].Value = mKontoId;
+                            vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
+                            break;
+                        case 40:
+                            vReport.ReportParameters["Ar"].Value = mAr;
+                            vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
+                            vReport.ReportParameters["DagbokpostId"].Value = Convert.ToInt32(mParameter3);
+                            break;
 
+                    }
+                    // The values 007 sends by name go to the template parameters of that name.
+                    foreach (var vValue in new Dictionary<string, object> { { "PeriodId", mPeriodId }, { "Parameter1", mParameter1 }, { "parameter3", mParameter3 }, { "parameter4", mParameter4 } })
+                    {
+                        if (vReport.ReportParameters.Contains(vValue.Key))
+                        {
+                            vReport.ReportParameters[vValue.Key].Value = vValue.Value;
+                        }
                     }
 
                     // Runs after the switch, so this title replaces any title a case set above.

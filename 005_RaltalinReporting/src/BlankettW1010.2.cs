@@ -1,7 +1,6 @@
 namespace Raltalin.Reporting
 {
     using Raltalin.Dto;
-    using Raltalin.Enums.Resources;
     using System.ComponentModel;
     using System.Drawing;
     using Telerik.Reporting;
