@@ -118,9 +118,8 @@ namespace Raltalin.Business
             // sign in the entries.
             vArRapportDto.UtgifterTotalt = Math.Abs(mExpensesTotal);
             vArRapportDto.SummaA_B = mBankmedelTotaltStart + mIncomesTotal;
-            // mBankmedelTotaltSlut is nullable. If it is null, the sum is null, so the check in
-            // Verifiera fails unless the other side is also null.
-            vArRapportDto.SummaC_D = mBankmedelTotaltSlut + Math.Abs(mExpensesTotal);
+            // A closing bank total of 0 is kept as null (see GetBankmedelSlut) and counts as 0 here.
+            vArRapportDto.SummaC_D = (mBankmedelTotaltSlut ?? 0) + Math.Abs(mExpensesTotal);
 
             return vArRapportDto;
         }

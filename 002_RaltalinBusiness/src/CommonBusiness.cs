@@ -10,8 +10,7 @@ namespace Raltalin.Business
     public class CommonBusiness
     {
         /// <summary>
-        /// Every text node in the file becomes one entry, whatever element it sits in. The reader
-        /// is not closed, so the file handle stays open until it is finalized.
+        /// Every text node in the file becomes one entry, whatever element it sits in.
         /// </summary>
         public static List<GodmantypDto> GetGodmantyper()
         {
@@ -34,6 +33,7 @@ namespace Raltalin.Business
                 }
             }
 
+            lReader.Close();
             return lGodmantypDtoList;
         }
 
@@ -55,6 +55,7 @@ namespace Raltalin.Business
                 }
             }
 
+            lReader.Close();
             return lForvaltartypDtoList;
         }
 
@@ -75,6 +76,7 @@ namespace Raltalin.Business
                     lRapporttypDtoList.Add(lRapporttypDto);
                 }
             }
+            lReader.Close();
             return lRapporttypDtoList;
         }
 
@@ -104,6 +106,7 @@ namespace Raltalin.Business
                     }
                 }
             }
+            lReader.Close();
             return lRapporttypDtoList;
         }
 

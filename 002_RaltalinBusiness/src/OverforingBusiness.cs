@@ -45,10 +45,8 @@ namespace Raltalin.Business
                     {
                         throw new DataException("Det finns inget tillkonto för överföringen. Kontrollera transaktioner för konton!");
                     }
-                    // Belopp is taken from the destination side, but the formatted amount uses the
-                    // source side. These only match when both sides hold the same amount.
                     to.Belopp = to.ToAccount.Belopp;
-                    to.BeloppFormatterat = FormatUtility.FormatAmountToPresentationValue(to.FromAccount.Belopp); 
+                    to.BeloppFormatterat = FormatUtility.FormatAmountToPresentationValue(to.ToAccount.Belopp); 
                     to.FromAccount.BeloppFormaterat = FormatUtility.FormatAmountToPresentationValue(to.FromAccount.Belopp);
                     to.ToAccount.BeloppFormaterat = FormatUtility.FormatAmountToPresentationValue(to.ToAccount.Belopp);
                     to.KontonnamnFran = data.GetKontoNamn(to.FromAccount.KontoId);
@@ -73,7 +71,7 @@ namespace Raltalin.Business
                     tempTransfer.FromAccount = data.GetOverforingVerifikationById(CommonEnums.TransaktionTyp.Utgift, tempTransfer.Id);
                     tempTransfer.ToAccount = data.GetOverforingVerifikationById(CommonEnums.TransaktionTyp.Inkomst, tempTransfer.Id);
                     tempTransfer.Belopp = tempTransfer.ToAccount.Belopp;
-                    tempTransfer.BeloppFormatterat = FormatUtility.FormatAmountToPresentationValue(tempTransfer.FromAccount.Belopp); 
+                    tempTransfer.BeloppFormatterat = FormatUtility.FormatAmountToPresentationValue(tempTransfer.ToAccount.Belopp); 
                     tempTransfer.FromAccount.BeloppFormaterat = FormatUtility.FormatAmountToPresentationValue(tempTransfer.FromAccount.Belopp);
                     tempTransfer.ToAccount.BeloppFormaterat = FormatUtility.FormatAmountToPresentationValue(tempTransfer.ToAccount.Belopp);
                     tempTransfer.KontonnamnFran = data.GetKontoNamn(tempTransfer.FromAccount.KontoId);

@@ -94,7 +94,7 @@ namespace Raltalin.Utilities
             { "inloggning", "" },
             { "korjournaladress-orter", "False" },
             { "korjournalorter", "False" },
-            { "skin", "" },
+            { "skin", "TelerikMetro" },
             { "sparagridlayouter", "False" },
             { "transaktiondagensdatum", "False" },
             { "visadiagramar", "False" },

@@ -295,7 +295,7 @@ namespace Raltalin.Constants
         public const string ARKIVERA_BENEFICIARY = "UPDATE beneficiaries SET arkiverad=:arkiverad WHERE id=:id";
         public const string DELETE_BENEFICIARY = "DELETE FROM beneficiaries WHERE id=:id";
 
-        public const string SELECT_PERIODS_ALL_BY_BENEFICIARYID = "SELECT * FROM periods WHERE beneficiaryid=:beneficiaryid ORDER BY year, periodnr";
+        public const string SELECT_PERIODS_ALL_BY_BENEFICIARYID = "SELECT * FROM periods WHERE beneficiaryid=:beneficiaryid ORDER BY year DESC, periodnr DESC";
         public const string SELECT_PERIOD_BY_ID = "SELECT * FROM periods WHERE id=:id";
         public const string SELECT_PERIOD_BY_YEAR_BENEFICIARYID_PERIODNR = "SELECT * FROM periods WHERE beneficiaryid=:beneficiaryid AND year=:year AND periodnr=:periodnr";
         public const string SELECT_PERIOD_ID = "SELECT id FROM periods WHERE year=:year AND beneficiaryid=:beneficiaryid AND periodnr=:periodnr";
