@@ -197,10 +197,10 @@ namespace Raltalin.Main
 
         public void OpenKonfigureraForm()
         {
-            var form = (MdiKonfigureraForm)IsFormAlreadyOpen(typeof(MdiKonfigureraForm));
+            var form = (KonfigureraForm)IsFormAlreadyOpen(typeof(KonfigureraForm));
             if (form == null)
             {
-                form = new MdiKonfigureraForm { TopLevel = false, MdiParent = this, Dock = DockStyle.Fill };
+                form = new KonfigureraForm { TopLevel = false, MdiParent = this, Dock = DockStyle.Fill };
                 form.Show();
             }
             else
@@ -262,10 +262,10 @@ namespace Raltalin.Main
                 RadMessageBox.Instance.Dispose();
                 if (DialogResult == DialogResult.Yes )
                 {
-                    var form = (MdiKonfigureraForm)IsFormAlreadyOpen(typeof(MdiKonfigureraForm));
+                    var form = (KonfigureraForm)IsFormAlreadyOpen(typeof(KonfigureraForm));
                     if (form == null)
                     {
-                        form = new MdiKonfigureraForm { TopLevel = false, MdiParent = this, Dock = DockStyle.Fill };
+                        form = new KonfigureraForm { TopLevel = false, MdiParent = this, Dock = DockStyle.Fill };
                         form.Show();
                     }
                     else

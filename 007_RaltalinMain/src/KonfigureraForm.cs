@@ -591,7 +591,7 @@ namespace Raltalin.Main
 
         private void BtnKontoplanNyClick(object pSender, EventArgs pE)
         {
-            var form = new KontoplanPostAndraForm(0, 0, CommonEnums.TransaktionTyp.None);
+            var form = new EditKontoplanPostForm(0, 0, CommonEnums.TransaktionTyp.None);
             var result = form.ShowDialog(this);
 
             if (result == DialogResult.OK)
@@ -751,7 +751,7 @@ namespace Raltalin.Main
                 this.mKorjournalOrter.Value = Convert.ToString(this.chkKorjournalOrter.Checked);
                 this.mKorjournalAdressOrter.Value = Convert.ToString(this.chkKorjournalAdressOrter.Checked);
 
-                if (this.radBrowseBackupPath.Value == null)
+                if (string.IsNullOrEmpty(this.radBrowseBackupPath.Value))
                 {
                     this.mAutoBackuper.Value = "False";
                 }
@@ -1231,7 +1231,7 @@ namespace Raltalin.Main
 
         private void BtnOpenSystemInfoClick(object pSender, EventArgs pE)
         {
-            var form = new SystemInfoForm();
+            var form = new PopupSysteminfoForm();
             form.ShowDialog(this);
         }
 
@@ -1243,7 +1243,7 @@ namespace Raltalin.Main
                                MessageBoxButtons.OK, RadMessageIcon.Exclamation);
             RadMessageBox.Instance.Dispose();
 
-            var form = new KommandoverktygetForm();
+            var form = new PopupKommandoverktygForm();
             form.ShowDialog(this);
         }
 
@@ -1279,7 +1279,7 @@ namespace Raltalin.Main
         #region Kontakttyper
         private void BtnKontakttypNyClick(object pSender, EventArgs pE)
         {
-            var form = new KontakttypForm(0);
+            var form = new EditKontakttypForm(0);
             var result = form.ShowDialog(this);
 
             if (result == DialogResult.OK)
@@ -1292,7 +1292,7 @@ namespace Raltalin.Main
         {
             var contactTypeId = Convert.ToInt32(this.listKontakttyper.SelectedItem.Value);
 
-            var form = new KontakttypForm(contactTypeId);
+            var form = new EditKontakttypForm(contactTypeId);
             var result = form.ShowDialog(this);
 
             if (result == DialogResult.OK)
@@ -1345,7 +1345,7 @@ namespace Raltalin.Main
         #region Händelsetyper
         private void BtnSectionHandelserNyClick(object pSender, EventArgs pE)
         {
-            var form = new HandelsetypForm(0);
+            var form = new EditHandalsetypForm(0);
             var result = form.ShowDialog(this);
 
             if (result == DialogResult.OK)
@@ -1366,7 +1366,7 @@ namespace Raltalin.Main
 
             var eventTypeId = Convert.ToInt32(this.listHandelser.SelectedItem.Value);
 
-            var form = new HandelsetypForm(eventTypeId);
+            var form = new EditHandalsetypForm(eventTypeId);
             var result = form.ShowDialog(this);
 
             if (result == DialogResult.OK)
@@ -1483,7 +1483,7 @@ namespace Raltalin.Main
 
         private void BtnServicefonsterClick(object sender, EventArgs e)
         {
-            var form = new ApplicationToolForm();
+            var form = new PopupApplicationToolForm();
             form.ShowDialog();
         }       
         #endregion

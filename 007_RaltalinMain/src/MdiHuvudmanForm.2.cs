@@ -279,7 +279,7 @@ namespace Raltalin.Main
             {
                 RadMessageBox.Show("Innan du kan börja bokföra måste du lägga in minst ett bankkonto under bankkonton / kontanter.", SettingsTool.GetApplicationNameAndVersion(), MessageBoxButtons.OK, RadMessageIcon.Info);
                 RadMessageBox.Instance.Dispose();
-                OpenBankmedelForm();
+                OpenBankmedelForm(0, CommonEnums.KontoTyp.Bankmedel);
                 return;
             }
 
@@ -349,9 +349,9 @@ namespace Raltalin.Main
                 RadMessageBox.Instance.Dispose();
             }
 
-            // Called without an id here, since the deleted transaction can no longer be
+            // Called with -1 (no row) here, since the deleted transaction can no longer be
             // reselected.
-            UpdateSectionInkomsterData();
+            UpdateSectionInkomsterData(-1);
             UppdateraInkomsterKnappar();
         }
 
@@ -400,7 +400,7 @@ namespace Raltalin.Main
             {
                 RadMessageBox.Show("Innan du kan börja med bokföringen måste du lägga in minst ett bankkonto under bankkonton / kontanter.", SettingsTool.GetApplicationNameAndVersion(), MessageBoxButtons.OK, RadMessageIcon.Info);
                 RadMessageBox.Instance.Dispose();
-                OpenBankmedelForm();
+                OpenBankmedelForm(0, CommonEnums.KontoTyp.Bankmedel);
                 return;
             }
 
@@ -463,7 +463,7 @@ namespace Raltalin.Main
                 RadMessageBox.Instance.Dispose();
             }
 
-            UpdateSectionUtgifterData();
+            UpdateSectionUtgifterData(-1);
             UppdateraUtgifterKnappar();
         }
 

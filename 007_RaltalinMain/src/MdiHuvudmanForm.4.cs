@@ -44,7 +44,7 @@ namespace Raltalin.Main
 
     private void BtnKorjournalNyClick(object pSender, EventArgs pE)
     {
-      MdiKorjournalForm deForm = new MdiKorjournalForm(this.mPeriodId);
+      MdiKorjournalForm deForm = new MdiKorjournalForm(this.mPeriodId, 0);
       if (deForm.ShowDialog(this) == DialogResult.OK)
       {
         this.UpdateSectionKorjournalData();
@@ -210,7 +210,7 @@ namespace Raltalin.Main
     {
       if (Convert.ToBoolean(BusinessManager.GetSettings().GetByName("externalreportviewer").Value))
       {
-        this.StartupExternalReportViewer($@"-rapporttyp={(int)CommonEnums.RapportTyp.StaendeTransaktioner} -periodid={this.mPeriodId}");
+        StartupExternalReportViewer($@"-rapporttyp={(int)CommonEnums.RapportTyp.StaendeTransaktioner} -periodid={this.mPeriodId}");
       }
       else
       {
@@ -490,7 +490,7 @@ namespace Raltalin.Main
       if (this.btnSectionAnuallNoteSave.Enabled)
       {
         this.SparaOvrigaUpplysningar(true);
-        this.UppdateraOvrigaUpplysningarKnappar();
+        this.UppdateraOvrigaUpplysningarKnappar(false);
       }
     }
 
@@ -533,7 +533,7 @@ namespace Raltalin.Main
           this.ddPrintDokumentKonto.Enabled = true;
           // For this report, the account dropdown lists disposable bank accounts rather than
           // chart-of-accounts entries.
-          this.ddPrintDokumentKonto.DataSource = this.mBankmedelDisponeras.GetAll();
+          this.ddPrintDokumentKonto.DataSource = this.mBankmedelDisponeras.GetAll(CommonEnums.Nummerformat.Svenskt);
           break;
         case (int)CommonEnums.RapportTyp.Fordelningredovisning:
           this.UpdatePrintRapporter();
@@ -541,7 +541,9 @@ namespace Raltalin.Main
           this.radioPrintInkomst.Visible = true;
           this.radioPrintInkomst.ToggleState = ToggleState.On;
           break;
-        case (int)CommonEnums.RapportTyp.Verifikationslistan:
+        // The list numbers its reports as PrintRapporter does: the vouchers are item 9 and the
+        // annual report item 5, while these two RapportTyp names carry the viewer's numbers.
+        case 9:
           this.UpdatePrintRapporter();
           break;
         case (int)CommonEnums.RapportTyp.Korjournalen:
@@ -557,7 +559,7 @@ namespace Raltalin.Main
         case (int)CommonEnums.RapportTyp.Arsrakning:
           this.UpdatePrintRapporter();
           break;
-        case (int)CommonEnums.RapportTyp.Redogorelse:
+        case 5:
           this.UpdatePrintRapporter();
           break;
         case (int)CommonEnums.RapportTyp.Forteckning:

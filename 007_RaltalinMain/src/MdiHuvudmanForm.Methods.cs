@@ -479,7 +479,7 @@ namespace Raltalin.Main
         {
             // A fresh autotransaction business object is fetched here, not the mAutoTransaction
             // field. A transaction that is the origin of an autotransaction can't be deleted.
-            AutotransactionDto autotrans = BusinessManager.GetAutotransactions().GetByOriginTransactionId(pTransaktionsId);
+            AutoTransactionDto autotrans = BusinessManager.GetAutotransactions().GetByOriginTransactionId(pTransaktionsId);
             if (autotrans == null)
             {
                 return true;
@@ -496,9 +496,10 @@ namespace Raltalin.Main
         private bool ValidateContactFormData()
         {
             bool foundError = false;
-            // Only the direct children of grpHuvudmanUppgifter are checked; controls nested in
-            // inner containers are skipped.
-            foreach (Control control in this.grpHuvudmanUppgifter.Controls)
+            // The ward's fields stand in tblHuvudmanUppgifter (as SetContactEditMode expects), so
+            // its controls are the ones checked. They are taken as a list first: under Mono the
+            // error provider adds its icon beside each control it is asked about.
+            foreach (Control control in this.tblHuvudmanUppgifter.Controls.Cast<Control>().ToList())
             {
                 if (this.errorProvider1.GetError(control).Length != 0)
                 {

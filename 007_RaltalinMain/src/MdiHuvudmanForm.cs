@@ -2,37 +2,14 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using Raltalin.Main.Forms;
 using Raltalin.Utilities;
 using Raltalin.Enums;
-using Raltalin.Pages;
-using Raltalin.UserControls;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using Raltalin.Dto;
 using Raltalin.Business;
-using Raltalin.Reporting.BalansUtfall;
-using Raltalin.Reporting.KorjournalUtskrift;
-using Raltalin.Reporting.OverforingarLista;
-using Raltalin.Reporting.InkomstlistaUtskrift;
-using Raltalin.Reporting.UtgifterlistaUtskrift;
 using Raltalin.Reporting;
-using Raltalin.Reporting.TillgangarUtskrift;
-using Raltalin.Reporting.SkulderUtskrift;
-using Raltalin.Reporting.VerifikatBokforingarsUtskrift;
-using Raltalin.Reporting.VerifikatInkomster;
-using Raltalin.Reporting.VerifikatUtgifter;
-using Raltalin.Controls.CustomControls;
 using Telerik.Reporting.Processing;
-using Raltalin.Utilities.Query;
-using Raltalin.Reporting.BankmedelspecifikationUtskrift;
-using Raltalin.Reporting.DagbokUtskrift;
-using Raltalin.Reporting.VerifikatOvrigt;
-using Raltalin.Reporting.AutoTransactionsUtskrift;
-using Raltalin.Reporting.SkuldPoster;
-using Raltalin.Reporting.KontakterUtskrift;
-using Raltalin.Tools;
-using Raltalin.Performance;
 
 namespace Raltalin.Main
 {

@@ -291,6 +291,9 @@ namespace Raltalin.Main
 							// The new entry's id is read back as the latest driving-log id, not
 							// taken from Add's return value.
 							dagbok.KorjournalId = BusinessManager.GetSenasteKorjournalId();
+							// Update removes the linked trip when Korjournal is null, so the new
+							// trip goes along.
+							dagbok.Korjournal = mKorjournalDto;
 							BusinessManager.GetDagbokBusiness().Update(dagbok);
 							DialogResult = DialogResult.OK;
 							Close();

@@ -26,7 +26,7 @@ namespace Raltalin.Main
         #region Events
         private void btnLasUpp_Click(object sender, EventArgs e)
         {
-            SettingsDto lSettingsDto = BusinessManager.GetSettings();
+            SettingBusiness lSettingsDto = BusinessManager.GetSettings();
             if (lSettingsDto.Inloggning().ToString() == txtPassword.Text.Trim())
             {
                 mApplicationForm.UnlockMenu();

@@ -262,14 +262,6 @@ namespace Raltalin.Main
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
-            this.imageList1.Images.SetKeyName(0, "blogikon.png");
-            this.imageList1.Images.SetKeyName(1, "fb_icon_325x325.png");
-            this.imageList1.Images.SetKeyName(2, "spread_sheet_128.png");
-            this.imageList1.Images.SetKeyName(3, "Youtube-logo256x256.png");
-            this.imageList1.Images.SetKeyName(4, "Twitter256x256.png");
-            this.imageList1.Images.SetKeyName(5, "taxes_128.png");
-            this.imageList1.Images.SetKeyName(6, "manual256x256.png");
-            this.imageList1.Images.SetKeyName(7, "hemsidan.png");
             // 
             // timerVisaWebb
             // 
@@ -297,6 +289,8 @@ namespace Raltalin.Main
             this.Text = "";
             this.ThemeName = "ControlDefault";
             this.Enter += new System.EventHandler(this.StartupFormEnter);
+            // Mono raises no Enter for an MDI child that is shown, only Activated.
+            this.Activated += new System.EventHandler(this.StartupFormEnter);
             ((System.ComponentModel.ISupportInitialize)(this.pnlContent)).EndInit();
             this.pnlContent.ResumeLayout(false);
             this.customTableLayout1.ResumeLayout(false);

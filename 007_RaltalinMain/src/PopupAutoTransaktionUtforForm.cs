@@ -3,6 +3,7 @@ using Raltalin.Business;
 using Raltalin.Dto;
 using Raltalin.Enums;
 using Raltalin.Utilities;
+using Telerik.WinControls;
 using Telerik.WinControls.UI;
 
 namespace Raltalin.Main {

@@ -226,8 +226,8 @@ namespace Raltalin.Main
 
             try
             {
-                // pOverwrite is false for both this restore and the rollback copy.
-                var mReturnCode = BusinessManager.GetBackups().Restore(mFileInfo.FullName, pOverwrite: false);
+                // pDoBackup is false for both this restore and the rollback copy.
+                var mReturnCode = BusinessManager.GetBackups().Restore(mFileInfo.FullName, pDoBackup: false);
                 if (mReturnCode == 1)
                 {
                     restoreOk = true;
@@ -271,7 +271,7 @@ namespace Raltalin.Main
                 // culture's format, and ".grbak". Only a file with exactly that name for today's
                 // date is found.
                 var orginalDbFile = SettingsTool.GetCurrentDbPath() + $"db-restore-" + DateTime.Now.ToShortDateString() + ".grbak";
-                BusinessManager.GetBackups().Restore(orginalDbFile, pOverwrite: false);
+                BusinessManager.GetBackups().Restore(orginalDbFile, pDoBackup: false);
             }
             catch (Exception pE)
             {

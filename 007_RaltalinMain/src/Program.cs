@@ -3,7 +3,6 @@ using Raltalin.Utilities;
 using System;
 using System.Windows.Forms;
 using Raltalin.Business;
-using Raltalin.Main.Verifications;
 using Telerik.WinControls;
 using System.Threading;
 using System.Reflection;

@@ -87,10 +87,25 @@ namespace Raltalin.Main
             OpenReportFromTemplate();
         }
 
+        /// <summary>
+        /// The period and one string, which Dagbokpost reads as mParameter3 (the diary entry id).
+        /// </summary>
+        public RapportViewerForm(int pPeriodId, CommonEnums.RapportTyp pRapportTyp, string pParameter3)
+        {
+            InitializeComponent();
+            mPeriodId = pPeriodId;
+            mParameter3 = pParameter3;
+            mRapportTyp = pRapportTyp;
+            mReportsPath = SettingsTool.GetReportTemplatesPath();
+            InitReport();
+            OpenReportFromTemplate();
+        }
+
         public RapportViewerForm(int pPeriodId, CommonEnums.RapportTyp pRapportTyp, int pSkuldId)
         {
             InitializeComponent();
             mPeriodId = pPeriodId;
+            mKontoId = pSkuldId;
             mRapportTyp = pRapportTyp;
             mReportsPath = SettingsTool.GetReportTemplatesPath();
             InitReport();
@@ -125,8 +140,8 @@ namespace Raltalin.Main
         }
 
         /// <summary>
-        /// Date range plus account. This is the only constructor that sets mKontoId, which Kassabok
-        /// passes as KontoId.
+        /// Date range plus account. mKontoId is what Kassabok passes as KontoId and SkuldDetalj as
+        /// SkuldId.
         /// </summary>
         public RapportViewerForm(int pPeriodId, CommonEnums.RapportTyp pRapportTyp, int pFrandag, int pTilldag, int pKontoid)
         {
@@ -619,7 +634,9 @@ namespace Raltalin.Main
                     SettingsTool.GetApplicationNameAndVersion(), MessageBoxButtons.OK,
                     RadMessageIcon.Error);
                 RadMessageBox.Instance.Dispose();
-                Close();
+                // Closed as soon as it is shown: every caller shows the form right after the
+                // constructor, and a form closed (disposed) here could not be shown.
+                Load += delegate { Close(); };
             }
         }
 

@@ -180,7 +180,7 @@ namespace Raltalin.Main
             {
                 if (txtPassword.Text.Trim() == "<SUPPORT_CODE>")
                 {
-                    ApplicationToolForm form = new ApplicationToolForm();
+                    PopupApplicationToolForm form = new PopupApplicationToolForm();
                     form.ShowDialog(this);
                     RadMessageBox.Show(string.Format("Starta om programmet!", ""), SettingsTool.GetApplicationNameAndVersion(),
                         MessageBoxButtons.OK, RadMessageIcon.Info);

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
@@ -37,6 +38,13 @@ namespace Raltalin.Main
         /// <param name="pMessage"></param>
         public static void ShowDialog(string pMessage)
         {
+            // Under Mono the X11 driver reads one display connection for all threads: a second
+            // thread with its own message loop takes events the UI thread waits for, and both
+            // hang. There the dialog is not shown.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                return;
+            }
             // The dialog runs its own message loop on this thread, so its animation keeps running
             // while the calling thread is busy. IsBackground keeps it from holding the process
             // open at exit.

@@ -186,7 +186,28 @@ namespace Telerik.WinControls.UI
         protected override void OnCheckStateChanged(EventArgs pE)
         {
             base.OnCheckStateChanged(pE);
-            ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
+            RaiseToggleStateChanged();
+        }
+
+        /// <summary>
+        /// Mono raises only CheckedChanged when Checked is set, so the state change is also taken
+        /// from there; each state is reported once.
+        /// </summary>
+        protected override void OnCheckedChanged(EventArgs pE)
+        {
+            base.OnCheckedChanged(pE);
+            RaiseToggleStateChanged();
+        }
+
+        private ToggleState mReportedToggleState = ToggleState.Off;
+
+        private void RaiseToggleStateChanged()
+        {
+            if (ToggleState != mReportedToggleState)
+            {
+                mReportedToggleState = ToggleState;
+                ToggleStateChanged?.Invoke(this, new StateChangedEventArgs(ToggleState));
+            }
         }
 
         internal static ToggleState ToToggleState(CheckState pCheckState)
