@@ -15,62 +15,63 @@ namespace Raltalin.Utilities
     {
         /// <summary>
         /// The current schema. Flags are BOOLEAN and dates DATETIME, so that they read back as bool
-        /// and DateTime.
+        /// and DateTime. Ids are never reused, so rows left by a deleted ward or period are never
+        /// taken over by a new one.
         /// </summary>
         private static readonly string[] mSchema =
         {
-            "CREATE TABLE settings (id INTEGER PRIMARY KEY, settingname TEXT, value TEXT)",
-            "CREATE TABLE reporttemplates (id INTEGER PRIMARY KEY, templatename TEXT, value TEXT, imageid INTEGER)",
-            "CREATE TABLE contacttypes (id INTEGER PRIMARY KEY, name TEXT)",
-            "CREATE TABLE eventtypes (id INTEGER PRIMARY KEY, name TEXT)",
-            "CREATE TABLE trustees (id INTEGER PRIMARY KEY, personno TEXT, firstname TEXT, lastname TEXT, address TEXT, city TEXT, postalcode TEXT, " +
+            "CREATE TABLE settings (id INTEGER PRIMARY KEY AUTOINCREMENT, settingname TEXT, value TEXT)",
+            "CREATE TABLE reporttemplates (id INTEGER PRIMARY KEY AUTOINCREMENT, templatename TEXT, value TEXT, imageid INTEGER)",
+            "CREATE TABLE contacttypes (id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT)",
+            "CREATE TABLE eventtypes (id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT)",
+            "CREATE TABLE trustees (id INTEGER PRIMARY KEY AUTOINCREMENT, personno TEXT, firstname TEXT, lastname TEXT, address TEXT, city TEXT, postalcode TEXT, " +
             "phoneday TEXT, phoneevening TEXT, phonemobile TEXT, email TEXT)",
-            "CREATE TABLE beneficiaries (id INTEGER PRIMARY KEY, personno TEXT, firstname TEXT, lastname TEXT, address TEXT, address2 TEXT, " +
+            "CREATE TABLE beneficiaries (id INTEGER PRIMARY KEY AUTOINCREMENT, personno TEXT, firstname TEXT, lastname TEXT, address TEXT, address2 TEXT, " +
             "residentialaddress TEXT, city TEXT, city2 TEXT, postalcode TEXT, postalcode2 TEXT, country TEXT, phoneday TEXT, phoneevening TEXT, " +
             "phonemobile TEXT, email TEXT, beneficiarytype TEXT, trusteetype TEXT, accountschemeid INTEGER DEFAULT 0, arkiverad BOOLEAN DEFAULT 0, " +
             "bitradenamn TEXT, bitradetelefon TEXT)",
-            "CREATE TABLE authority (id INTEGER PRIMARY KEY, beneficiaryid INTEGER, name TEXT, address TEXT, postalcode TEXT, city TEXT, phone TEXT, " +
+            "CREATE TABLE authority (id INTEGER PRIMARY KEY AUTOINCREMENT, beneficiaryid INTEGER, name TEXT, address TEXT, postalcode TEXT, city TEXT, phone TEXT, " +
             "email TEXT, notering TEXT)",
-            "CREATE TABLE periods (id INTEGER PRIMARY KEY, beneficiaryid INTEGER, year INTEGER, startdayofyear INTEGER, enddayofyear INTEGER, " +
+            "CREATE TABLE periods (id INTEGER PRIMARY KEY AUTOINCREMENT, beneficiaryid INTEGER, year INTEGER, startdayofyear INTEGER, enddayofyear INTEGER, " +
             "locked BOOLEAN DEFAULT 0, periodnr INTEGER DEFAULT 1, notering TEXT, configuration INTEGER DEFAULT 0)",
-            "CREATE TABLE years (id INTEGER PRIMARY KEY, beneficiaryid INTEGER, year INTEGER, startdayofyear INTEGER, enddayofyear INTEGER, " +
+            "CREATE TABLE years (id INTEGER PRIMARY KEY AUTOINCREMENT, beneficiaryid INTEGER, year INTEGER, startdayofyear INTEGER, enddayofyear INTEGER, " +
             "locked BOOLEAN DEFAULT 0)",
-            "CREATE TABLE annualnotes (id INTEGER PRIMARY KEY, beneficiaryid INTEGER, year INTEGER, note TEXT, periodid INTEGER)",
-            "CREATE TABLE accountschemes (id INTEGER PRIMARY KEY, name TEXT)",
-            "CREATE TABLE incomes (id INTEGER PRIMARY KEY, name TEXT, note TEXT, attachmentid INTEGER, beneficiaryid INTEGER, accountschemeid INTEGER, " +
+            "CREATE TABLE annualnotes (id INTEGER PRIMARY KEY AUTOINCREMENT, beneficiaryid INTEGER, year INTEGER, note TEXT, periodid INTEGER)",
+            "CREATE TABLE accountschemes (id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT)",
+            "CREATE TABLE incomes (id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT, note TEXT, attachmentid INTEGER, beneficiaryid INTEGER, accountschemeid INTEGER, " +
             "skattepliktig BOOLEAN DEFAULT 0, kod INTEGER DEFAULT 0)",
-            "CREATE TABLE expenses (id INTEGER PRIMARY KEY, name TEXT, note TEXT, attachmentid INTEGER, beneficiaryid INTEGER, accountschemeid INTEGER, " +
+            "CREATE TABLE expenses (id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT, note TEXT, attachmentid INTEGER, beneficiaryid INTEGER, accountschemeid INTEGER, " +
             "skattepliktig BOOLEAN DEFAULT 0, kod INTEGER DEFAULT 0)",
-            "CREATE TABLE accounts (id INTEGER PRIMARY KEY, beneficiaryid INTEGER, idpreviousyear INTEGER, type INTEGER, year INTEGER, dayofyear INTEGER, " +
+            "CREATE TABLE accounts (id INTEGER PRIMARY KEY AUTOINCREMENT, beneficiaryid INTEGER, idpreviousyear INTEGER, type INTEGER, year INTEGER, dayofyear INTEGER, " +
             "startingbalance INTEGER DEFAULT 0, endingbalance INTEGER, name TEXT, preselected BOOLEAN DEFAULT 0, authorylocked BOOLEAN DEFAULT 0, " +
             "attachmentno TEXT, antal TEXT, property BOOLEAN DEFAULT 0, periodid INTEGER, notering TEXT, incomeid INTEGER, expenseid INTEGER)",
-            "CREATE TABLE transactions (id INTEGER PRIMARY KEY, beneficiaryid INTEGER, year INTEGER, dayofyear INTEGER, name TEXT, verificationno INTEGER, " +
+            "CREATE TABLE transactions (id INTEGER PRIMARY KEY AUTOINCREMENT, beneficiaryid INTEGER, year INTEGER, dayofyear INTEGER, name TEXT, verificationno INTEGER, " +
             "note TEXT, transactiontype INTEGER, skattepliktig BOOLEAN DEFAULT 0, periodid INTEGER)",
-            "CREATE TABLE accounttransactions (id INTEGER PRIMARY KEY, beneficiaryid INTEGER, year INTEGER, accountid INTEGER, transactionid INTEGER, " +
+            "CREATE TABLE accounttransactions (id INTEGER PRIMARY KEY AUTOINCREMENT, beneficiaryid INTEGER, year INTEGER, accountid INTEGER, transactionid INTEGER, " +
             "amount INTEGER DEFAULT 0, inbook BOOLEAN DEFAULT 1, transactiontype INTEGER, periodid INTEGER)",
-            "CREATE TABLE autotransactions (id INTEGER PRIMARY KEY, beneficiaryid INTEGER, year INTEGER, periodid INTEGER, createddate DATETIME, " +
+            "CREATE TABLE autotransactions (id INTEGER PRIMARY KEY AUTOINCREMENT, beneficiaryid INTEGER, year INTEGER, periodid INTEGER, createddate DATETIME, " +
             "transactiontype INTEGER, transactionname TEXT, note TEXT, account1id INTEGER, account2id INTEGER, dayinmonth INTEGER, amount INTEGER, " +
             "origintransactionid INTEGER, verifikatnr INTEGER)",
-            "CREATE TABLE autotransactionrequest (id INTEGER PRIMARY KEY, autotransactionid INTEGER, beneficiaryid INTEGER, periodid INTEGER, " +
+            "CREATE TABLE autotransactionrequest (id INTEGER PRIMARY KEY AUTOINCREMENT, autotransactionid INTEGER, beneficiaryid INTEGER, periodid INTEGER, " +
             "transactiondate DATETIME, year INTEGER, month INTEGER, transactionday INTEGER, accomplished BOOLEAN DEFAULT 0)",
-            "CREATE TABLE attachments (id INTEGER PRIMARY KEY, attachmentno INTEGER DEFAULT 0, name TEXT, description TEXT, beneficiaryid INTEGER, " +
+            "CREATE TABLE attachments (id INTEGER PRIMARY KEY AUTOINCREMENT, attachmentno INTEGER DEFAULT 0, name TEXT, description TEXT, beneficiaryid INTEGER, " +
             "year INTEGER, periodid INTEGER)",
-            "CREATE TABLE dokument (dokumentid INTEGER PRIMARY KEY, huvudmanid INTEGER, dokumentnamn TEXT, beskrivning TEXT, dokumenttyp TEXT, " +
+            "CREATE TABLE dokument (dokumentid INTEGER PRIMARY KEY AUTOINCREMENT, huvudmanid INTEGER, dokumentnamn TEXT, beskrivning TEXT, dokumenttyp TEXT, " +
             "sparatplats TEXT, sparatdatum DATETIME, skapaddatum DATETIME, bilagaid INTEGER)",
-            "CREATE TABLE logotypes (id INTEGER PRIMARY KEY, name TEXT, description TEXT, imagedata BLOB)",
-            "CREATE TABLE diarium (id INTEGER PRIMARY KEY, beneficiaryid INTEGER, periodid INTEGER, createddate DATETIME, name TEXT, information TEXT, " +
+            "CREATE TABLE logotypes (id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT, description TEXT, imagedata BLOB)",
+            "CREATE TABLE diarium (id INTEGER PRIMARY KEY AUTOINCREMENT, beneficiaryid INTEGER, periodid INTEGER, createddate DATETIME, name TEXT, information TEXT, " +
             "amountoftime TEXT, drivelogid INTEGER, expense INTEGER DEFAULT 0, tidfran DATETIME, tidtill DATETIME)",
-            "CREATE TABLE diariumgeneral (id INTEGER PRIMARY KEY, createddate DATETIME, name TEXT, information TEXT, amountoftime TEXT, " +
+            "CREATE TABLE diariumgeneral (id INTEGER PRIMARY KEY AUTOINCREMENT, createddate DATETIME, name TEXT, information TEXT, amountoftime TEXT, " +
             "expense INTEGER DEFAULT 0)",
-            "CREATE TABLE drivelog (id INTEGER PRIMARY KEY, beneficiaryid INTEGER, periodid INTEGER, createddate DATETIME, name TEXT, information TEXT, " +
+            "CREATE TABLE drivelog (id INTEGER PRIMARY KEY AUTOINCREMENT, beneficiaryid INTEGER, periodid INTEGER, createddate DATETIME, name TEXT, information TEXT, " +
             "drivefrom TEXT, driveto TEXT, distance INTEGER DEFAULT 0, allowance INTEGER DEFAULT 0, returnjourney BOOLEAN DEFAULT 0, drivetime INTEGER DEFAULT 0)",
-            "CREATE TABLE contacts (id INTEGER PRIMARY KEY, beneficiaryid INTEGER, personno TEXT, firstname TEXT, lastname TEXT, address TEXT, city TEXT, " +
+            "CREATE TABLE contacts (id INTEGER PRIMARY KEY AUTOINCREMENT, beneficiaryid INTEGER, personno TEXT, firstname TEXT, lastname TEXT, address TEXT, city TEXT, " +
             "postalcode TEXT, country TEXT, phoneday TEXT, phoneevening TEXT, phonemobile TEXT, email TEXT, contacttype TEXT, notes TEXT)",
-            "CREATE TABLE contactsgeneral (id INTEGER PRIMARY KEY, name TEXT, address TEXT, postalcode TEXT, city TEXT, phone1 TEXT, phone2 TEXT, " +
+            "CREATE TABLE contactsgeneral (id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT, address TEXT, postalcode TEXT, city TEXT, phone1 TEXT, phone2 TEXT, " +
             "contactperson1 TEXT, web TEXT, email TEXT, notes TEXT)",
-            "CREATE TABLE tasks (id INTEGER PRIMARY KEY, beneficiaryid INTEGER, year INTEGER, name TEXT, note TEXT, daysalert INTEGER DEFAULT 0, " +
+            "CREATE TABLE tasks (id INTEGER PRIMARY KEY AUTOINCREMENT, beneficiaryid INTEGER, year INTEGER, name TEXT, note TEXT, daysalert INTEGER DEFAULT 0, " +
             "taskdate DATETIME, accomplished BOOLEAN DEFAULT 0, status INTEGER DEFAULT 0)",
-            "CREATE TABLE backups (id INTEGER PRIMARY KEY, name TEXT, path TEXT, createddate DATETIME DEFAULT (datetime('now','localtime')))",
+            "CREATE TABLE backups (id INTEGER PRIMARY KEY AUTOINCREMENT, name TEXT, path TEXT, createddate DATETIME DEFAULT (datetime('now','localtime')))",
             "CREATE INDEX accountindex ON accounts (periodid)",
             "CREATE INDEX transactionindex ON transactions (periodid)",
             "CREATE INDEX accounttransactionindex ON accounttransactions (transactionid)",

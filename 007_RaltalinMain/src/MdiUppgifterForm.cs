@@ -75,6 +75,8 @@ namespace Raltalin.Main
             ddHuvudman.SelectedIndex = 0;
             txtAlarmDagarInnan.Text = "0";
             chkUtford.Checked = false;
+            // A new task is stored as not done (UppgiftBusiness.Add keeps no Utford).
+            chkUtford.Enabled = false;
             txtNotering.Text = "";
             errorProvider1.SetError(txtNamn, "");
             btnDelete.Enabled = false;
@@ -98,6 +100,7 @@ namespace Raltalin.Main
             }
             txtAlarmDagarInnan.Text = uppgift.AlarmDagarInnan.ToString();
             chkUtford.Checked = uppgift.Utford;
+            chkUtford.Enabled = true;
             txtNotering.Text = uppgift.Notering;
             errorProvider1.SetError(txtNamn, "");
             btnDelete.Enabled = true;
