@@ -238,11 +238,11 @@ namespace Raltalin.Tests
         [Fact]
         public void ReportViewerProgramShowsWhat007SendsAsTheInProcessViewerDoes()
         {
-            Assert.Equal(Render("Kassabok", null, "PeriodId", mData.PeriodId, "Startdag", 1, "Slutdag", 365, "KontoId", mData.BankId, "HuvudmanNamn", Name()),
+            Assert.Equal(OnUiThread(() => Render("Kassabok", null, "PeriodId", mData.PeriodId, "Startdag", 1, "Slutdag", 365, "KontoId", mData.BankId, "HuvudmanNamn", Name())),
                 ViewerText("-rapporttyp=5", "-periodid=" + mData.PeriodId, "-frandag=1", "-tilldag=365", "-kontoid=" + mData.BankId));
-            Assert.Equal(Render("Dagbok lista", null, "PeriodId", mData.PeriodId, "Startdag", 1, "Slutdag", 365, "Sorteringsordning", CommonEnums.Sorteringsordning.Fallande, "HuvudmanNamn", Name()),
+            Assert.Equal(OnUiThread(() => Render("Dagbok lista", null, "PeriodId", mData.PeriodId, "Startdag", 1, "Slutdag", 365, "Sorteringsordning", CommonEnums.Sorteringsordning.Fallande, "HuvudmanNamn", Name())),
                 ViewerText("-rapporttyp=10", "-periodid=" + mData.PeriodId, "-frandag=1", "-tilldag=365", "-sorteringsordning=Fallande"));
-            Assert.Equal(Render("Verifikationer lista", null, "PeriodId", mData.PeriodId, "Verifikationtyp", 29, "HuvudmanNamn", Name()),
+            Assert.Equal(OnUiThread(() => Render("Verifikationer lista", null, "PeriodId", mData.PeriodId, "Verifikationtyp", 29, "HuvudmanNamn", Name())),
                 ViewerText("-rapporttyp=29", "-periodid=" + mData.PeriodId));
             Assert.Contains("Rut Rapport\t19400101-0000", ViewerText("-rapporttyp=20", "-Parameter1=ej", "arkiverade"));
             Assert.Contains("Personnummer: 19400101-0000", ViewerText("-rapporttyp=38", "-periodid=" + mData.PeriodId, "-parameter3=\"Rut Rapport\"", "-parameter4=\"19400101-0000\""));
@@ -254,11 +254,25 @@ namespace Raltalin.Tests
         /// </summary>
         private static string ViewerText(params string[] pArgs)
         {
-            using (var form = new Raltalin.ReportViewer.ReportViewerForm(pArgs))
+            return OnUiThread(() =>
             {
-                Assert.False(form.IsDisposed);
-                return form.Controls.OfType<Telerik.ReportViewer.WinForms.ReportViewer>().Single().ReportText;
-            }
+                using (var form = new Raltalin.ReportViewer.ReportViewerForm(pArgs))
+                {
+                    Assert.False(form.IsDisposed);
+                    return form.Controls.OfType<Telerik.ReportViewer.WinForms.ReportViewer>().Single().ReportText;
+                }
+            });
+        }
+
+        /// <summary>
+        /// Runs pWork on the forms' UI thread, in the program's culture: under Mono the first thread
+        /// that makes a control receives every BackgroundWorker completion of the process.
+        /// </summary>
+        private static string OnUiThread(Func<string> pWork)
+        {
+            string text = null;
+            FormTestHelper.Run(() => text = pWork());
+            return text;
         }
 
         private string Name()
