@@ -120,9 +120,6 @@ namespace Raltalin.Main
       Text = "Huvudmän";
       Load += HuvudmanListaForm_Load;
       Enter += HuvudmanListaFormEnter;
-      // Mono raises no Enter for a child window of the main window; Activated comes when the list
-      // is shown and when it is the front child again (e.g. after the ward form closed).
-      Activated += HuvudmanListaFormEnter;
       Leave += HuvudmanListaForm_Leave;
       FormClosed += BeneficiariesFormFormClosed;
       radSplitContainerMain.ResumeLayout( false );

@@ -289,8 +289,6 @@ namespace Raltalin.Main
             this.Text = "";
             this.ThemeName = "ControlDefault";
             this.Enter += new System.EventHandler(this.StartupFormEnter);
-            // Mono raises no Enter for an MDI child that is shown, only Activated.
-            this.Activated += new System.EventHandler(this.StartupFormEnter);
             ((System.ComponentModel.ISupportInitialize)(this.pnlContent)).EndInit();
             this.pnlContent.ResumeLayout(false);
             this.customTableLayout1.ResumeLayout(false);

@@ -24,6 +24,19 @@ namespace Telerik.WinControls.UI
         void ISupportInitialize.EndInit()
         {
         }
+
+        /// <summary>
+        /// Mono raises no Enter for an MDI child, only Activated (when it is shown and when it is
+        /// the front child again); the child raises Enter then, as its Enter handlers expect.
+        /// </summary>
+        protected override void OnActivated(EventArgs e)
+        {
+            base.OnActivated(e);
+            if (IsMdiChild)
+            {
+                OnEnter(e);
+            }
+        }
     }
 
     /// <summary>A push button; the image stands before the text.</summary>
