@@ -40,13 +40,13 @@ namespace Raltalin.Enums
         {
             Bankmedel = 0,
             Ovrigt = Bankmedel,
+            SaldorakningKontanter = Bankmedel,
             Tillgang = 1,
             Tillgangar = Tillgang,
             TillgangsKonto = Tillgang,
             Skuld = 2,
             BankEjDisponerade = 3,
             BgPg = BankEjDisponerade,
-            SaldorakningKontanter = 4,
             RantekontoEjSkatt = 5
         }
 

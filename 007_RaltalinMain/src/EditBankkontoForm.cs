@@ -100,7 +100,7 @@ namespace Raltalin.Main
         /// </summary>
         private void SetControlStatus()
         {
-            if (mKontotyp == CommonEnums.KontoTyp.Bankmedel)
+            if (mKontotyp == CommonEnums.KontoTyp.SaldorakningKontanter)
             {
                 chkEjRedovisas.Visible = false;
                 lblUtgaende.Visible = false;
