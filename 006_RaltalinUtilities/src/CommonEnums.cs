@@ -152,7 +152,6 @@ namespace Raltalin.Enums
             RapportHuvudmanTillgangar = TillgangLista,
             VerifikationerListaBokslut = 29,
             Verifikationer = VerifikationerListaBokslut,
-            Verifikationslistan = VerifikationerListaBokslut,
             UppgifterLista = 30,
             VerifikationDetalj = 31,
             Transaktionsposter = VerifikationDetalj,
@@ -175,7 +174,7 @@ namespace Raltalin.Enums
             PrintProtokoll = 41,
 
             // The items of the workspace's report list, numbered as utskrifter.xml numbers them
-            // (item 9 meets Redogorelse, the year report's number, and Verifikationslistan is 29).
+            // (item 5, the annual report, has no name here: Redogorelse carries the viewer's 9).
             BokforingBankmedlen = 1,
             Skuldwproovning = 2,
             Fordelningredovisning = 3,
@@ -184,6 +183,7 @@ namespace Raltalin.Enums
             Forvaltningskostnader = 6,
             Forteckning = 7,
             BokforingUtanBankmedlen = 8,
+            Verifikationslistan = 9,
             Korjournalen = 10,
             Representation = 11,
             Kontoplanen = 12,

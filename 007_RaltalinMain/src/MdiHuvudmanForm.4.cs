@@ -541,9 +541,7 @@ namespace Raltalin.Main
           this.radioPrintInkomst.Visible = true;
           this.radioPrintInkomst.ToggleState = ToggleState.On;
           break;
-        // The list numbers its reports as PrintRapporter does: the vouchers are item 9 and the
-        // annual report item 5, while these two RapportTyp names carry the viewer's numbers.
-        case 9:
+        case (int)CommonEnums.RapportTyp.Verifikationslistan:
           this.UpdatePrintRapporter();
           break;
         case (int)CommonEnums.RapportTyp.Korjournalen:
@@ -559,6 +557,8 @@ namespace Raltalin.Main
         case (int)CommonEnums.RapportTyp.Arsrakning:
           this.UpdatePrintRapporter();
           break;
+        // The annual report is item 5 of the list (PrintRapporter); the name Redogorelse carries
+        // the viewer's number.
         case 5:
           this.UpdatePrintRapporter();
           break;
