@@ -87,11 +87,16 @@ namespace Raltalin.Tests
                     FormTestHelper.Answer(DialogResult.OK);
                     FormTestHelper.Click(ok);
                     Assert.NotEqual(DialogResult.OK, pLicens.DialogResult);
+                    // "Prova 30 dagar": the stand-in's trial key is refused by the dialog's own branch.
+                    FormTestHelper.Answer(DialogResult.OK);
+                    FormTestHelper.Click(FormTestHelper.Field<RadButton>(pLicens, "cmdDemo"));
+                    Assert.NotEqual(DialogResult.OK, pLicens.DialogResult);
                     FormTestHelper.Click(FormTestHelper.Field<RadButton>(pLicens, "cmdCancel"));
                 });
                 Assert.Equal(new[] { "Licens", "Kundnumret du angivit är inte giltigt för denna programversion." }, FormTestHelper.Dialogs.Take(2));
-                Assert.StartsWith("Du har ingen giltig licensnyckel. Programmet avslutas.", FormTestHelper.Dialogs[2]);
-                Assert.Equal(3, FormTestHelper.Dialogs.Count);
+                Assert.StartsWith("Felaktig licensnyckel.", FormTestHelper.Dialogs[2]);
+                Assert.StartsWith("Du har ingen giltig licensnyckel. Programmet avslutas.", FormTestHelper.Dialogs[3]);
+                Assert.Equal(4, FormTestHelper.Dialogs.Count);
                 Assert.True(File.Exists(SettingsTool.GetCurrentDbPathAndName()));
             });
         }
