@@ -141,6 +141,7 @@ namespace Raltalin.Tests
                 // The data file of version 2017 lies where that version kept it, in the
                 // application-data folder.
                 FormTestHelper.NewWard("Doris");
+                SetSetting("version", "2016.0.0.0");
                 string earlier = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Godmanredovisning2017", "data", "grp2017-1.grdb");
                 Directory.CreateDirectory(Path.GetDirectoryName(earlier));
                 DataManager.GetDataManager.Terminate();
@@ -163,7 +164,23 @@ namespace Raltalin.Tests
                     Assert.True(label.Visible);
                     Assert.EndsWith("2017", label.Text);
                     Assert.Contains(BusinessManager.GetHuvudmanBusiness().GetAll(), pWard => pWard.Fornamn == "Doris");
+                    Assert.Equal("2018.2.0.0", BusinessManager.GetSettings().GetByName("version").Value);
                 }
+            });
+        }
+
+        [Fact]
+        public void StartBringsAnOlderDataFileToTheProgramsVersionThroughTheUpdateScripts()
+        {
+            FormTestHelper.Run(() =>
+            {
+                FormTestHelper.NewWard("Erik");
+                SetSetting("version", "2017.1.0.0");
+                typeof(ApplicationForm).Assembly.GetType("Raltalin.Main.Program").GetMethod("CheckUpdates", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+
+                Assert.Empty(FormTestHelper.Dialogs);
+                Assert.Equal("2018.2.0.0", BusinessManager.GetSettings().GetByName("version").Value);
+                Assert.Contains(BusinessManager.GetHuvudmanBusiness().GetAll(), pWard => pWard.Fornamn == "Erik");
             });
         }
 

@@ -1,0 +1,1 @@
+UPDATE settings SET value='2012.4.0.0' WHERE settingname='version';
