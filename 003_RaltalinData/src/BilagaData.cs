@@ -291,7 +291,7 @@ namespace Raltalin.Data
 
         /// <summary>
         /// The document rows are deleted only after the attachment delete affected a row; the
-        /// result is the count of documents deleted, which may be 0.
+        /// result is the count of attachments deleted, or -1 when none was.
         /// </summary>
         public int DeleteById(int pId)
         {
@@ -304,7 +304,8 @@ namespace Raltalin.Data
                 if (lResultat > 0)
                 {
                     var lParameter2 = new SQLiteParameter("bilagaid", SQLiteType.Int32) { Value = pId };
-                    return DataManager.ExecuteCommand(SqlStatements.DELETE_DOKUMENT_BYBILAGAID, lParameter2);
+                    DataManager.ExecuteCommand(SqlStatements.DELETE_DOKUMENT_BYBILAGAID, lParameter2);
+                    return lResultat;
                 }
 
                 return -1;

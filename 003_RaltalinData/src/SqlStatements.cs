@@ -196,7 +196,7 @@ namespace Raltalin.Constants
             "SELECT IFNULL(SUM(at.amount),0) FROM transactions t JOIN accounttransactions at ON at.transactionid=t.id " +
             "WHERE t.beneficiaryid=:beneficiaryid AND t.year=:year AND t.transactiontype=:transactiontype AND t.dayofyear BETWEEN :fromday AND :today AND at.inbook=1";
         public const string SELECT_FROM_VIEW_TRANS1 =
-            "SELECT t.id, at.accountid, a.name AS accountname, at.amount, at.amount AS Summa, t.year, t.dayofyear, t.name" + TRANSACTION_TABLES +
+            "SELECT t.id, at.accountid, a.name AS accountname, at.amount, at.amount/100.0 AS Summa, t.year, t.dayofyear, t.name" + TRANSACTION_TABLES +
             " WHERE t.year=:year AND t.beneficiaryid=:huvudmanid AND at.inbook=1 ORDER BY t.dayofyear, t.id";
 
         public const string COUNT_POSTNAMES_IN_TRANSACTIONS = "SELECT COUNT(*) FROM transactions WHERE name=:name AND transactiontype=:transactiontype";
@@ -530,7 +530,7 @@ namespace Raltalin.Constants
         public const string INSERT_TASK =
             "INSERT INTO tasks (beneficiaryid, daysalert, name, note, taskdate, status, year) VALUES (:beneficiaryid, :daysalert, :name, :note, :taskdate, :status, :year)";
         public const string UPDATE_TASK =
-            "UPDATE tasks SET daysalert=:daysalert, name=:name, note=:note, taskdate=:taskdate, accomplished=:accomplished, status=:status, year=:year WHERE id=:id";
+            "UPDATE tasks SET beneficiaryid=:beneficiaryid, daysalert=:daysalert, name=:name, note=:note, taskdate=:taskdate, accomplished=:accomplished, status=:status, year=:year WHERE id=:id";
         public const string DELETE_TASK = "DELETE FROM tasks WHERE id=:id";
 
         #endregion

@@ -35,6 +35,7 @@ namespace Raltalin.Data
                     UppgiftDto u = new UppgiftDto
                     {
                         Id = Convert.ToInt32(read["id"]),
+                        HuvudmanId = Convert.ToInt32(read["beneficiaryid"]),
                         Ar = Convert.ToInt32(read["year"]),
                         Namn = read["name"].ToString(),
                         AlarmDagarInnan = Convert.ToInt32(read["daysalert"]),
@@ -430,6 +431,7 @@ namespace Raltalin.Data
                     UppgiftDto u = new UppgiftDto
                     {
                         Id = Convert.ToInt32(read["id"]),
+                        HuvudmanId = Convert.ToInt32(read["beneficiaryid"]),
                         Ar = Convert.ToInt32(read["year"]),
                         Namn = read["name"].ToString(),
                         AlarmDagarInnan = Convert.ToInt32(read["daysalert"]),
@@ -519,7 +521,7 @@ namespace Raltalin.Data
         {
             try
             {
-                // Index order matters here as well. "id" is last and matches the WHERE key in
+                // Index order matters here as well. "id" matches the WHERE key in
                 // UPDATE_TASK.
                 List<SQLiteParameter> p = new List<SQLiteParameter>
                 {
@@ -530,7 +532,8 @@ namespace Raltalin.Data
                     new SQLiteParameter("accomplished", SQLiteType.Boolean),
                     new SQLiteParameter("status", SQLiteType.Integer),
                     new SQLiteParameter("year", SQLiteType.Integer),
-                    new SQLiteParameter("id", SQLiteType.Integer)
+                    new SQLiteParameter("id", SQLiteType.Integer),
+                    new SQLiteParameter("beneficiaryid", SQLiteType.Integer)
                 };
 
                 p[0].Value = pUppgiftDto.AlarmDagarInnan;
@@ -542,6 +545,7 @@ namespace Raltalin.Data
                 p[5].Value = pUppgiftDto.Status;
                 p[6].Value = pUppgiftDto.Ar;
                 p[7].Value = pUppgiftDto.Id;
+                p[8].Value = pUppgiftDto.HuvudmanId;
 
                 int manipulated = DataManager.ExecuteCommand(SqlStatements.UPDATE_TASK, p);
 

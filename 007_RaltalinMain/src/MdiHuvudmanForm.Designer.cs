@@ -275,6 +275,7 @@ namespace Raltalin.Main
                     TelefonMobil = txtHuvudmanTeleMobil.Text,
                     Postnr = txtHuvudmanPostnr.Text,
                     Id = mHuvudmanId,
+                    Arkiverad = mArkiverad,
                     RaltalinTyp = ddHuvudmanForvaltartyp.SelectedItem.Text,
                     HuvudmanTyp = ddHuvudmanTyp.SelectedItem.Text,
                     KontoplanId = Convert.ToInt32(ddHuvudmanKontoplan.SelectedItem.Value),

@@ -338,7 +338,7 @@ namespace Raltalin.Tests
 
             using (var statistics = new StatistikData())
             {
-                Assert.Equal(1600000, statistics.GetFromViewTrans1(2018, ward).Single().Belopp);
+                Assert.Equal(16000, statistics.GetFromViewTrans1(2018, ward).Single().Belopp);
                 Assert.Empty(statistics.GetTransaktionerManaderTotalt(2018, ward));
             }
             using (var plans = new KontoplanData())

@@ -99,6 +99,16 @@ namespace Raltalin.Tests
         }
 
         [Fact]
+        public void PeriodChartShowsTheMonthsIncomeAndExpensesInKronor()
+        {
+            // As the ward workspace's Visa diagram reads it: January's income of 15 000,00 and rent
+            // of 300,00, with the transfer's two legs of 200,00.
+            var january = new Raltalin.Reporting.Arsammanstallning().GetTransaktionerManaderTotalt(mData.PeriodId)[0];
+            Assert.Equal(15200, january.BeloppInkomst);
+            Assert.Equal(500, january.BeloppUtgift);
+        }
+
+        [Fact]
         public void EveryTemplateRowNamesATemplateThatLoads()
         {
             var rows = BusinessManager.GetReportTemplates().GetAll();

@@ -148,6 +148,7 @@ namespace Raltalin.Tests
         {
             FormTestHelper.Run(() =>
             {
+                var ward = FormTestHelper.NewWard("Greta");
                 using (var app = ShowApp())
                 {
                     FormTestHelper.Click(FormTestHelper.Field<RadMenuItem>(app, "mnuUppgifter"));
@@ -155,6 +156,8 @@ namespace Raltalin.Tests
                     FormTestHelper.Field<RadDateTimePicker>(form, "dateUppgift").Value = new DateTime(2018, 3, 1);
                     Fill(form, "txtNamn", "Skicka årsräkning");
                     Fill(form, "txtAlarmDagarInnan", "14");
+                    var wards = FormTestHelper.Field<MyDropDownList>(form, "ddHuvudman");
+                    wards.SelectedValue = ward.HuvudmanId;
                     FormTestHelper.Click(FormTestHelper.Field<RadButton>(form, "btnSave"));
 
                     var grid = FormTestHelper.Field<RadGridView>(form, "gridUppgifter");
@@ -166,9 +169,12 @@ namespace Raltalin.Tests
                     // Choosing the row shows the task; marked done, it no longer counts as open.
                     grid.CurrentRow = grid.Rows[0];
                     Assert.Equal("Skicka årsräkning", FormTestHelper.Field<RadTextBox>(form, "txtNamn").Text);
+                    Assert.Equal(ward.HuvudmanId, wards.SelectedValue);
                     FormTestHelper.Field<RadCheckBox>(form, "chkUtford").Checked = true;
+                    wards.SelectedIndex = 0;
                     FormTestHelper.Click(FormTestHelper.Field<RadButton>(form, "btnSave"));
                     Assert.True(Assert.Single(Rows<UppgiftDto>(form, "gridUppgifter")).Utford);
+                    Assert.Equal(-1, BusinessManager.GetUppgiftBusiness().GetById(uppgift.Id).HuvudmanId);
                     Assert.Empty(BusinessManager.GetUppgiftBusiness().GetAll(true));
                 }
             });

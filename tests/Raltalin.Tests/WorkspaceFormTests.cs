@@ -192,6 +192,35 @@ namespace Raltalin.Tests
         }
 
         [Fact]
+        public void ArchivedWardStaysArchivedWhenItsDetailsAreSaved()
+        {
+            FormTestHelper.Run(() =>
+            {
+                var ward = FormTestHelper.NewWard("Arne");
+                using (var app = new ApplicationForm())
+                {
+                    var workspace = OpenWorkspace(app, ward.HuvudmanId);
+                    ChooseNode(FormTestHelper.Field<RadTreeView>(workspace, "treeViewHuvudmany"), "Huvudman");
+                    FormTestHelper.Click(FormTestHelper.Field<RadButton>(workspace, "btnHuvudmanAndra"));
+                    FormTestHelper.Answer(DialogResult.Yes);
+                    FormTestHelper.Click(FormTestHelper.Field<RadButton>(workspace, "btnHuvudmanArkivering"));
+
+                    FormTestHelper.Click(FormTestHelper.Field<RadButton>(workspace, "btnHuvudmanAndra"));
+                    FormTestHelper.Field<RadTextBox>(workspace, "txtHuvudmanAddress").Text = "Storgatan 2";
+                    FormTestHelper.Field<RadTextBox>(workspace, "txtHuvudmanPostnr").Text = "90325";
+                    FormTestHelper.Field<RadTextBox>(workspace, "txtHuvudmanOrt").Text = "Umeå";
+                    FormTestHelper.Answer(DialogResult.Yes);
+                    FormTestHelper.Click(FormTestHelper.Field<RadButton>(workspace, "btnHuvudmanSpara"));
+
+                    var saved = BusinessManager.GetHuvudmanBusiness().GetById(ward.HuvudmanId);
+                    Assert.Equal("Umeå", saved.Ort);
+                    Assert.True(saved.Arkiverad);
+                    Assert.True(FormTestHelper.Field<RadLabel>(workspace, "lblHuvudmanArkiveradStatus").Visible);
+                }
+            });
+        }
+
+        [Fact]
         public void WardIsDeletedFromTheListOnlyWhenRaderaIsTyped()
         {
             FormTestHelper.Run(() =>
