@@ -429,6 +429,31 @@ namespace Raltalin.Main
 
     private void GrindSelectionChanged(object pSender, EventArgs pE)
     {
+      // The chosen row decides the buttons of the grid's own section.
+      if (pSender == this.gridBankmedel || pSender == this.gridBankmedel2)
+        this.UppdateraBankmedelKnappar();
+      else if (pSender == this.gridTillgangar)
+        this.UppdateraTillgangarKnappar();
+      else if (pSender == this.gridInkomster)
+        this.UppdateraInkomsterKnappar();
+      else if (pSender == this.gridUtgifter)
+        this.UppdateraUtgifterKnappar();
+      else if (pSender == this.gridAutoTransaktioner)
+        this.UppdateraAutotransaktionerKnappar();
+      else if (pSender == this.gridSkulder)
+        this.UppdateraSkulderKnappar();
+      else if (pSender == this.gridBilagor)
+        this.UppdateraBilagorKnappar();
+      else if (pSender == this.gridOverforingar)
+        this.UppdateraOverforingarKnappar();
+      else if (pSender == this.gridKontakter)
+        this.UppdateraKontakterKnappar();
+      else if (pSender == this.gridDagbok)
+        this.UppdateraDagbokKnappar();
+      else if (pSender == this.gridKorjournal)
+        this.UppdateraKorjournalKnappar();
+      else if (pSender == this.gridViewDokument)
+        this.UppdateraDokumentKnappar();
     }
 
     private void ListViewPeriodsSelectedIndexChanged(object sender, EventArgs e)

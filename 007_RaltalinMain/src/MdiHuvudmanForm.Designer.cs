@@ -359,6 +359,7 @@ namespace Raltalin.Main
             var editDokumentForm = new EditDokumentForm(Convert.ToInt32(gridViewDokument.SelectedRows[0].Cells["Id"].Value));
             if (editDokumentForm.ShowDialog(this) == DialogResult.OK)
             {
+                UpdateSectionDokument();
                 UserUtility.SelectRow(gridViewDokument, -1);
                 UppdateraDokumentKnappar();
             }
@@ -404,6 +405,7 @@ namespace Raltalin.Main
                     gridViewDokument.SelectedRows[0].Cells[2].Value, Environment.NewLine, Environment.NewLine, ex), SettingsTool.GetApplicationNameAndVersion(), MessageBoxButtons.OK, Telerik.WinControls.RadMessageIcon.Error);
                 RadMessageBox.Instance.Dispose();
             }
+            UpdateSectionDokument();
             UserUtility.SelectRow(gridViewDokument, -1);
             UppdateraDokumentKnappar();
         }

@@ -378,6 +378,15 @@ namespace Raltalin.Main
             //
             SetGrid(gridBankmedel, "gridBankmedel");
             SetGrid(gridBankmedel2, "gridBankmedel2");
+            foreach (RadGridView grid in new[] { gridBankmedel, gridBankmedel2 })
+            {
+                SetColumns(grid,
+                    new GridViewTextBoxColumn("Namn") { HeaderText = "Konto" },
+                    new GridViewTextBoxColumn("StartSaldoFormatterad") { HeaderText = "Ingående saldo" },
+                    new GridViewTextBoxColumn("SlutSaldoFormatterad") { HeaderText = "Utgående saldo" },
+                    new GridViewTextBoxColumn("OfSparr") { HeaderText = "Överförmyndarspärr" },
+                    new GridViewTextBoxColumn("BilagaNr") { HeaderText = "Bilaga" });
+            }
             radPageViewPage1.Name = "radPageViewPage1";
             radPageViewPage1.Text = "Bankmedel som disponeras";
             radPageViewPage1.Controls.Add(gridBankmedel);
@@ -402,6 +411,13 @@ namespace Raltalin.Main
             // The list sections: a grid above a row of buttons
             //
             SetGrid(gridOverforingar, "gridOverforingar");
+            SetColumns(gridOverforingar,
+                new GridViewDateTimeColumn("TransaktionDatum") { HeaderText = "Datum" },
+                new GridViewTextBoxColumn("Name") { HeaderText = "Överföring" },
+                new GridViewTextBoxColumn("KontonnamnFran") { HeaderText = "Från konto" },
+                new GridViewTextBoxColumn("KontonnamnTill") { HeaderText = "Till konto" },
+                new GridViewTextBoxColumn("BeloppFormatterat") { HeaderText = "Belopp" },
+                new GridViewTextBoxColumn("Note") { HeaderText = "Notering" });
             SetButton(btnSectionOverforingarNy, "btnSectionOverforingarNy", "Ny", BtnOverforingNewClick);
             SetButton(btnSectionOverforingarAndra, "btnSectionOverforingarAndra", "Ändra", BtnOverforingarAndraClick);
             SetButton(btnSectionOverforingarRadera, "btnSectionOverforingarRadera", "Ta bort", BtnOverforingDeletelick);
@@ -411,6 +427,13 @@ namespace Raltalin.Main
                 btnSectionOverforingarNy, btnSectionOverforingarAndra, btnSectionOverforingarRadera, btnSectionOverforingarPrintDetalj, btnSectionOverforingarPrintLista);
 
             SetGrid(gridAutoTransaktioner, "gridAutoTransaktioner");
+            SetColumns(gridAutoTransaktioner,
+                new GridViewTextBoxColumn("Namn") { HeaderText = "Händelse" },
+                new GridViewTextBoxColumn("TransaktionTypAsString") { HeaderText = "Typ" },
+                new GridViewTextBoxColumn("Bankkonto1Namn") { HeaderText = "Konto" },
+                new GridViewTextBoxColumn("Transaktionsdag") { HeaderText = "Dag" },
+                new GridViewTextBoxColumn("BeloppFormaterat") { HeaderText = "Belopp" },
+                new GridViewTextBoxColumn("Notering") { HeaderText = "Notering" });
             SetButton(btnAutotransaktionAndra, "btnAutotransaktionAndra", "Ändra", BtnAutotransaktionEditClick);
             SetButton(btnAutotransaktionRadera, "btnAutotransaktionRadera", "Ta bort", BtnAutotransaktionDeleteClick);
             SetButton(btnSectionAutotransaktionerShowCurrentList, "btnSectionAutotransaktionerShowCurrentList", "Visa aktuella", BtnSectionAutotransaktionerShowCurrentListClick);
@@ -419,6 +442,14 @@ namespace Raltalin.Main
                 btnAutotransaktionAndra, btnAutotransaktionRadera, btnSectionAutotransaktionerShowCurrentList, btnAutotransaktionPrint);
 
             SetGrid(gridTillgangar, "gridTillgangar");
+            SetColumns(gridTillgangar,
+                new GridViewTextBoxColumn("Namn") { HeaderText = "Fastighet / värdepapper" },
+                new GridViewTextBoxColumn("Antal") { HeaderText = "Antal" },
+                new GridViewCheckBoxColumn("Fastighet") { HeaderText = "Fastighet" },
+                new GridViewTextBoxColumn("StartSaldoFormatterad") { HeaderText = "Ingående värde" },
+                new GridViewTextBoxColumn("SlutSaldoFormatterad") { HeaderText = "Utgående värde" },
+                new GridViewTextBoxColumn("BilagaNr") { HeaderText = "Bilaga" },
+                new GridViewTextBoxColumn("Noteringar") { HeaderText = "Noteringar" });
             SetButton(btnSectionTillgangarNy, "btnSectionTillgangarNy", "Ny", BtnTillgangNyClick);
             SetButton(btnSectionTillgangarAndra, "btnSectionTillgangarAndra", "Ändra", BtnTillgangarAndraClick);
             SetButton(btnSectionTillgangarRadera, "btnSectionTillgangarRadera", "Ta bort", BtnTillgangarRaderaClick);
@@ -427,6 +458,15 @@ namespace Raltalin.Main
                 btnSectionTillgangarNy, btnSectionTillgangarAndra, btnSectionTillgangarRadera, btnSectionTillgangarPrint);
 
             SetGrid(gridInkomster, "gridInkomster");
+            SetColumns(gridInkomster,
+                new GridViewDateTimeColumn("TransaktionDatum") { HeaderText = "Datum" },
+                new GridViewTextBoxColumn("Namn") { HeaderText = "Inkomst" },
+                new GridViewTextBoxColumn("KontoNamn") { HeaderText = "Konto" },
+                new GridViewTextBoxColumn("BeloppFormaterat") { HeaderText = "Belopp" },
+                new GridViewTextBoxColumn("VerifikationNr") { HeaderText = "Ver nr" },
+                new GridViewTextBoxColumn("BilagaNr") { HeaderText = "Bilaga" },
+                new GridViewCheckBoxColumn("Skattepliktig") { HeaderText = "Skattepliktig" },
+                new GridViewTextBoxColumn("Notering") { HeaderText = "Notering" });
             SetButton(btnSectionInkomsterNy, "btnSectionInkomsterNy", "Ny", BtnInkomsterNewClick);
             SetButton(btnSectionInkomsterAndra, "btnSectionInkomsterAndra", "Ändra", BtnInkomsterEditClick);
             SetButton(btnSectionInkomsterRadera, "btnSectionInkomsterRadera", "Ta bort", BtnInkomsterDeleteClick);
@@ -436,6 +476,14 @@ namespace Raltalin.Main
                 btnSectionInkomsterNy, btnSectionInkomsterAndra, btnSectionInkomsterRadera, btnSectionInkomsterPrintDetalj, btnSectionInkomsterPrintLista);
 
             SetGrid(gridUtgifter, "gridUtgifter");
+            SetColumns(gridUtgifter,
+                new GridViewDateTimeColumn("TransaktionDatum") { HeaderText = "Datum" },
+                new GridViewTextBoxColumn("Namn") { HeaderText = "Utgift" },
+                new GridViewTextBoxColumn("KontoNamn") { HeaderText = "Konto" },
+                new GridViewTextBoxColumn("BeloppFormaterat") { HeaderText = "Belopp" },
+                new GridViewTextBoxColumn("VerifikationNr") { HeaderText = "Ver nr" },
+                new GridViewTextBoxColumn("BilagaNr") { HeaderText = "Bilaga" },
+                new GridViewTextBoxColumn("Notering") { HeaderText = "Notering" });
             SetButton(btnSectionUtgifterNy, "btnSectionUtgifterNy", "Ny", BtnUtgifterNewClick);
             SetButton(btnSectionUtgifterAndra, "btnSectionUtgifterAndra", "Ändra", BtnUtgiftersEditClick);
             SetButton(btnSectionUtgifterRadera, "btnSectionUtgifterRadera", "Ta bort", BtnUtgifterDeleteClick);
@@ -445,6 +493,12 @@ namespace Raltalin.Main
                 btnSectionUtgifterNy, btnSectionUtgifterAndra, btnSectionUtgifterRadera, btnSectionUtgifterPrintDetalj, btnSectionUtgifterPrintLista);
 
             SetGrid(gridSkulder, "gridSkulder");
+            SetColumns(gridSkulder,
+                new GridViewTextBoxColumn("Namn") { HeaderText = "Skuld" },
+                new GridViewTextBoxColumn("StartSaldoFormatterad") { HeaderText = "Ingående skuld" },
+                new GridViewTextBoxColumn("SlutSaldoFormatterad") { HeaderText = "Utgående skuld" },
+                new GridViewTextBoxColumn("BilagaNr") { HeaderText = "Bilaga" },
+                new GridViewTextBoxColumn("Noteringar") { HeaderText = "Noteringar" });
             SetButton(btnSectionSkulderNy, "btnSectionSkulderNy", "Ny", BtnSkulderNewClick);
             SetButton(btnSectionSkulderAndra, "btnSectionSkulderAndra", "Ändra", BtnSkulderEditClick);
             SetButton(btnSectionSkulderRadera, "btnSectionSkulderRadera", "Ta bort", BtnSkulderDeleteClick);
@@ -454,6 +508,13 @@ namespace Raltalin.Main
                 btnSectionSkulderNy, btnSectionSkulderAndra, btnSectionSkulderRadera, btnSectionSkulderPrint, btnSectionSkulderPrintDetalj);
 
             SetGrid(gridKorjournal, "gridKorjournal");
+            SetColumns(gridKorjournal,
+                new GridViewDateTimeColumn("Datum") { HeaderText = "Datum" },
+                new GridViewTextBoxColumn("Namn") { HeaderText = "Ärende" },
+                new GridViewTextBoxColumn("Fran") { HeaderText = "Från" },
+                new GridViewTextBoxColumn("Till") { HeaderText = "Till" },
+                new GridViewTextBoxColumn("Distans") { HeaderText = "Km" },
+                new GridViewTextBoxColumn("Information") { HeaderText = "Information" });
             SetButton(btnKorjournalNy, "btnKorjournalNy", "Ny", BtnKorjournalNyClick);
             SetButton(btnKorjournalAndra, "btnKorjournalAndra", "Ändra", BtnKorjournalAndraClick);
             SetButton(btnKorjournalRadera, "btnKorjournalRadera", "Ta bort", BtnKorjournalRaderaClick);
@@ -462,6 +523,12 @@ namespace Raltalin.Main
                 btnKorjournalNy, btnKorjournalAndra, btnKorjournalRadera, btnKorjournalPrint);
 
             SetGrid(gridDagbok, "gridDagbok");
+            SetColumns(gridDagbok,
+                new GridViewDateTimeColumn("Datum") { HeaderText = "Datum" },
+                new GridViewTextBoxColumn("Namn") { HeaderText = "Händelse" },
+                new GridViewTextBoxColumn("Information") { HeaderText = "Information" },
+                new GridViewTextBoxColumn("Tidatgang") { HeaderText = "Tidsåtgång" },
+                new GridViewTextBoxColumn("UttlaggPengarFormaterat") { HeaderText = "Utlägg" });
             SetButton(btnDagbokNy, "btnDagbokNy", "Ny", BtnDagbokNyClick);
             SetButton(btnDagbokAndra, "btnDagbokAndra", "Ändra", BtnDagbokAndraClick);
             SetButton(btnDagbokRadera, "btnDagbokRadera", "Ta bort", BtnDagbokRaderaClick);
@@ -472,6 +539,10 @@ namespace Raltalin.Main
                 btnDagbokNy, btnDagbokAndra, btnDagbokRadera, btnDagbokSkrivut, btnDagbokSkrivutMarkerad, btnDagbokPrintKorjournal);
 
             SetGrid(gridBilagor, "gridBilagor");
+            SetColumns(gridBilagor,
+                new GridViewTextBoxColumn("BilagaNummer") { HeaderText = "Nr" },
+                new GridViewTextBoxColumn("Namn") { HeaderText = "Bilaga" },
+                new GridViewTextBoxColumn("Notering") { HeaderText = "Notering" });
             SetButton(btnBilagorNy, "btnBilagorNy", "Ny", BtnBilagorNyClick);
             SetButton(btnBilagorAndra, "btnBilagorAndra", "Ändra", BtnBilagorAndraClick);
             SetButton(btnBilagorRadera, "btnBilagorRadera", "Ta bort", BtnBilagorRaderaClick);
@@ -480,6 +551,13 @@ namespace Raltalin.Main
                 btnBilagorNy, btnBilagorAndra, btnBilagorRadera, btnPrintBilagor);
 
             SetGrid(gridKontakter, "gridKontakter");
+            SetColumns(gridKontakter,
+                new GridViewTextBoxColumn("Fornamn") { HeaderText = "Förnamn" },
+                new GridViewTextBoxColumn("Efternamn") { HeaderText = "Efternamn" },
+                new GridViewTextBoxColumn("RelationTyp") { HeaderText = "Relation" },
+                new GridViewTextBoxColumn("TelefonDag") { HeaderText = "Telefon" },
+                new GridViewTextBoxColumn("TelefonMobil") { HeaderText = "Mobil" },
+                new GridViewTextBoxColumn("Epost") { HeaderText = "E-post" });
             SetButton(btnSectionKontakterNy, "btnSectionKontakterNy", "Ny", BtnKontakterNyClick);
             SetButton(btnSectionKontakterAndra, "btnSectionKontakterAndra", "Ändra", BtnKontakterAndraClick);
             SetButton(btnSectionKontakterRadera, "btnSectionKontakterRadera", "Ta bort", BtnKontakterRaderaClick);
@@ -488,6 +566,12 @@ namespace Raltalin.Main
                 btnSectionKontakterNy, btnSectionKontakterAndra, btnSectionKontakterRadera, btnSectionKontakterPrint);
 
             SetGrid(gridViewDokument, "gridViewDokument");
+            SetColumns(gridViewDokument,
+                new GridViewDateTimeColumn("SparadDatum") { HeaderText = "Sparad" },
+                new GridViewTextBoxColumn("Dokumentnamn") { HeaderText = "Dokument" },
+                new GridViewTextBoxColumn("Beskrivning") { HeaderText = "Beskrivning" },
+                new GridViewTextBoxColumn("Dokumenttyp") { HeaderText = "Typ" },
+                new GridViewTextBoxColumn("Link") { HeaderText = "Sökväg" });
             SetButton(btnDokumentNy, "btnDokumentNy", "Ny", BtnDokumentNyClick);
             SetButton(btnDokumentAndra, "btnDokumentAndra", "Ändra", BtnDokumentAndraClick);
             SetButton(btnDokumentRadera, "btnDokumentRadera", "Ta bort", BtnDokumentRaderaClick);
@@ -677,6 +761,20 @@ namespace Raltalin.Main
             pGrid.ReadOnly = true;
             pGrid.ContextMenuOpening += GridViewsContextMenuOpening;
             pGrid.SelectionChanged += GrindSelectionChanged;
+        }
+
+        /// <summary>
+        /// The grid's own columns: the row's id first, read by the code but not shown, then the
+        /// given ones in the order the code reads their cells. No other field of the rows is shown.
+        /// </summary>
+        private static void SetColumns(RadGridView pGrid, params GridViewDataColumn[] pColumns)
+        {
+            pGrid.AutoGenerateColumns = false;
+            pGrid.Columns.Add(new GridViewTextBoxColumn("Id") { IsVisible = false });
+            foreach (GridViewDataColumn column in pColumns)
+            {
+                pGrid.Columns.Add(column);
+            }
         }
 
         /// <summary>

@@ -60,6 +60,15 @@ namespace Raltalin.Main
       gridViewBeneficiaries.Dock = DockStyle.Fill;
       gridViewBeneficiaries.Name = "gridViewBeneficiaries";
       gridViewBeneficiaries.ReadOnly = true;
+      // The ward's id (read by the code, not shown) and the fields a user reads.
+      gridViewBeneficiaries.AutoGenerateColumns = false;
+      gridViewBeneficiaries.Columns.Add( new GridViewTextBoxColumn( "Id" ) { IsVisible = false } );
+      gridViewBeneficiaries.Columns.Add( new GridViewTextBoxColumn( "Fornamn" ) { HeaderText = "Förnamn" } );
+      gridViewBeneficiaries.Columns.Add( new GridViewTextBoxColumn( "Efternamn" ) { HeaderText = "Efternamn" } );
+      gridViewBeneficiaries.Columns.Add( new GridViewTextBoxColumn( "PersonNo" ) { HeaderText = "Personnummer" } );
+      gridViewBeneficiaries.Columns.Add( new GridViewTextBoxColumn( "HuvudmanTyp" ) { HeaderText = "Typ" } );
+      gridViewBeneficiaries.Columns.Add( new GridViewTextBoxColumn( "KontoplanNamn" ) { HeaderText = "Kontoplan" } );
+      gridViewBeneficiaries.Columns.Add( new GridViewTextBoxColumn( "ArkiveradText" ) { HeaderText = "Arkiverad" } );
       gridViewBeneficiaries.ContextMenuOpening += GridViewBeneficiariesContextMenuOpening;
       gridViewBeneficiaries.ViewCellFormatting += GridViewBeneficiariesViewCellFormatting;
       gridViewBeneficiaries.DoubleClick += GridViewBeneficiariesDoubleClick;

@@ -67,6 +67,50 @@ namespace Raltalin.Tests
         }
 
         [Fact]
+        public void ChosenRowOfAFreshListIsChangedThroughAndraAndAnotherDeletedThroughTaBort()
+        {
+            FormTestHelper.Run(() =>
+            {
+                var ward = FormTestHelper.NewWard("Tove");
+                BusinessManager.GetAccountScheme().AddExpense(new UtgiftDto { Namn = "Mat", KontoplanId = ward.KontoplanId });
+                using (var app = OpenApplication())
+                {
+                    var workspace = OpenWorkspace(app, ward.HuvudmanId);
+                    ChooseNode(workspace, "Utgifter");
+                    WhenShown(pForm => Enter(pForm, new DateTime(2018, 3, 5), "40,00", "Hyra"));
+                    Click(workspace, "btnSectionUtgifterNy");
+                    WhenShown(pForm => Enter(pForm, new DateTime(2018, 3, 6), "20,00", "Mat"));
+                    Click(workspace, "btnSectionUtgifterNy");
+
+                    // Freshly opened, no row is chosen; choosing one enables its buttons.
+                    ChooseNode(workspace, "Inkomster");
+                    ChooseNode(workspace, "Utgifter");
+                    var grid = FormTestHelper.Field<RadGridView>(workspace, "gridUtgifter");
+                    var andra = FormTestHelper.Field<RadButton>(workspace, "btnSectionUtgifterAndra");
+                    Assert.False(andra.Enabled);
+                    grid.CurrentRow = grid.Rows.Single(pRow => (string)pRow.Cells["Namn"].Value == "Hyra");
+                    Assert.True(andra.Enabled);
+                    Assert.True(FormTestHelper.Field<RadButton>(workspace, "btnSectionUtgifterPrintDetalj").Enabled);
+                    WhenShown(pForm =>
+                    {
+                        Assert.Equal("40,00", FormTestHelper.Field<RadTextBox>(pForm, "txtBelopp").Text);
+                        Text(pForm, "txtBelopp", "45,50");
+                    });
+                    Click(workspace, "btnSectionUtgifterAndra");
+
+                    grid.CurrentRow = grid.Rows.Single(pRow => (string)pRow.Cells["Namn"].Value == "Mat");
+                    FormTestHelper.Answer(DialogResult.Yes);
+                    FormTestHelper.Answer(DialogResult.OK);
+                    Click(workspace, "btnSectionUtgifterRadera");
+
+                    Assert.Equal(new[] { $"Är du säker på att du vill radera{Environment.NewLine}{Environment.NewLine}Mat", "Mat borttaget!" }, FormTestHelper.Dialogs.Skip(3));
+                    Assert.Equal(new object[] { "Hyra", "-45,50" }, Cells(Assert.Single(grid.Rows), "Namn", "BeloppFormaterat"));
+                    Assert.Equal(new[] { "", "Datum", "Utgift", "Konto", "Belopp", "Ver nr", "Bilaga", "Notering" }, grid.Columns.Where(pColumn => pColumn.IsVisible || pColumn.Index == 0).Select(pColumn => pColumn.IsVisible ? pColumn.HeaderText : ""));
+                }
+            });
+        }
+
+        [Fact]
         public void EmptyAmountIsRefusedWithTheScreensMessage()
         {
             FormTestHelper.Run(() =>
@@ -197,7 +241,16 @@ namespace Raltalin.Tests
 
                     Assert.Equal(new[] { "Pension", "Hyra" }, poster);
                     Assert.Equal($"Du har valt att skapa en bilaga till{Environment.NewLine}{Environment.NewLine}Hyra", FormTestHelper.Dialogs[2]);
-                    Assert.Equal("Hyra", Assert.Single(FormTestHelper.Field<RadGridView>(workspace, "gridBilagor").Rows).Cells["Namn"].Value);
+                    var bilagor = FormTestHelper.Field<RadGridView>(workspace, "gridBilagor");
+                    Assert.Equal("Hyra", Assert.Single(bilagor.Rows).Cells["Namn"].Value);
+
+                    // Ta bort on the chosen voucher, which has no file.
+                    bilagor.CurrentRow = bilagor.Rows[0];
+                    FormTestHelper.Answer(DialogResult.Yes);
+                    FormTestHelper.Answer(DialogResult.OK);
+                    Click(workspace, "btnBilagorRadera");
+                    Assert.Equal("Bilaga Hyra borttaget!", FormTestHelper.Dialogs.Last());
+                    Assert.Empty(BusinessManager.GetBilagaBusiness().GetAll(ward.PeriodId));
                 }
             });
         }

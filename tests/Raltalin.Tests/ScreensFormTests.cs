@@ -144,6 +144,37 @@ namespace Raltalin.Tests
         }
 
         [Fact]
+        public void WorkspaceDocumentListFollowsAnEditAndADelete()
+        {
+            FormTestHelper.Run(() =>
+            {
+                var ward = FormTestHelper.NewWard("Dagny");
+                BusinessManager.GetDokumentBusiness().Add(new DokumentDto { Dokumentnamn = "kvitto.pdf", Beskrivning = "hyra mars", SparadPlats = "/tmp", Dokumenttyp = "pdf", HuvudmanId = ward.HuvudmanId, SkapadDatum = DateTime.Now, SparadDatum = DateTime.Now });
+                using (var app = ShowApp())
+                {
+                    var workspace = OpenWorkspace(app, ward.HuvudmanId);
+                    ChooseNode(FormTestHelper.Field<RadTreeView>(workspace, "treeViewHuvudmany"), "Dokument");
+                    var grid = FormTestHelper.Field<RadGridView>(workspace, "gridViewDokument");
+                    grid.CurrentRow = grid.Rows[0];
+                    FormTestHelper.WhenDialogOpens(pDialog =>
+                    {
+                        Fill(pDialog, "txtBeskrivning", "hyra april");
+                        FormTestHelper.Click(FormTestHelper.Field<RadButton>(pDialog, "btnSave"));
+                    });
+                    FormTestHelper.Click(FormTestHelper.Field<RadButton>(workspace, "btnDokumentAndra"));
+                    Assert.Equal("hyra april", Assert.Single(grid.Rows).Cells["Beskrivning"].Value);
+
+                    grid.CurrentRow = grid.Rows[0];
+                    FormTestHelper.Answer(DialogResult.Yes);
+                    FormTestHelper.Answer(DialogResult.OK);
+                    FormTestHelper.Click(FormTestHelper.Field<RadButton>(workspace, "btnDokumentRadera"));
+                    Assert.Equal("Dokumentet kvitto.pdf borttaget!", FormTestHelper.Dialogs.Last());
+                    Assert.Empty(grid.Rows);
+                }
+            });
+        }
+
+        [Fact]
         public void TaskIsAddedAndMarkedDoneFromTheTasksMenu()
         {
             FormTestHelper.Run(() =>
