@@ -180,6 +180,61 @@ namespace Raltalin.Tests
         }
 
         [Fact]
+        public void ExternalViewerStartsFromTheProgramFolderAndShowsTheCashBook()
+        {
+            // The README's start: the working folder is the program's, where the build puts the viewer.
+            string oldDirectory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            string[] args = null;
+            try
+            {
+                SetExternalReportViewer(true);
+                InWorkspace(pWorkspace =>
+                {
+                    ChooseReport(pWorkspace, 2);
+                    FormTestHelper.Field<RadDropDownList>(pWorkspace, "ddPrintDokumentKonto").SelectByText("Lönekonto");
+                    FormTestHelper.Click(FormTestHelper.Field<RadButton>(pWorkspace, "btnRapporterPrint"));
+                });
+                // The viewer this process started (Linux /proc): its arguments, then it is ended.
+                string parent = "PPid:\t" + Process.GetCurrentProcess().Id;
+                for (int i = 0; i < 100 && args == null; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    foreach (string proc in Directory.GetDirectories("/proc").Where(pDir => Path.GetFileName(pDir).All(char.IsDigit)))
+                    {
+                        try
+                        {
+                            string[] command = File.ReadAllText(proc + "/cmdline").Split('\0');
+                            if (File.ReadAllLines(proc + "/status").Contains(parent) && command.Contains("Raltalin.ReportViewer.exe"))
+                            {
+                                args = command.SkipWhile(pArg => pArg != "Raltalin.ReportViewer.exe").Skip(1).Where(pArg => pArg != "").ToArray();
+                                Process.GetProcessById(int.Parse(Path.GetFileName(proc))).Kill();
+                            }
+                        }
+                        catch (IOException)
+                        {
+                        }
+                    }
+                }
+            }
+            finally
+            {
+                Environment.CurrentDirectory = oldDirectory;
+                SetExternalReportViewer(false);
+            }
+            Assert.NotNull(args);
+            string text = null;
+            FormTestHelper.Run(() =>
+            {
+                using (var viewer = new Raltalin.ReportViewer.ReportViewerForm(args))
+                {
+                    text = ReportText(viewer);
+                }
+            });
+            Assert.Contains("Utgående saldo: " + Amount(2450000), text);
+        }
+
+        [Fact]
         public void MissingTemplateIsReportedAndTheViewerCloses()
         {
             string template = SettingsTool.GetReportTemplatesPath() + BusinessManager.GetReportTemplates().GetByName("Kostnadsräkning").Value;
