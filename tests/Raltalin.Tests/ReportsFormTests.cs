@@ -235,6 +235,29 @@ namespace Raltalin.Tests
         }
 
         [Fact]
+        public void AttachmentListListsTheAttachmentsEntered()
+        {
+            InWorkspace(pWorkspace =>
+            {
+                ChooseNode(pWorkspace, "Bilagor");
+                foreach (string[] bilaga in new[] { new[] { "1", "Hyresavi", "Januari" }, new[] { "2", "Pensionsbesked", "Helår" } })
+                {
+                    FormTestHelper.WhenDialogOpens(pEdit =>
+                    {
+                        FormTestHelper.Field<RadTextBox>(pEdit, "txtNr").Text = bilaga[0];
+                        FormTestHelper.Field<RadTextBox>(pEdit, "txtName").Text = bilaga[1];
+                        FormTestHelper.Field<RadTextBox>(pEdit, "txtNote").Text = bilaga[2];
+                        FormTestHelper.Click(FormTestHelper.Field<RadButton>(pEdit, "btnSave"));
+                    });
+                    FormTestHelper.Click(FormTestHelper.Field<RadButton>(pWorkspace, "btnBilagorNy"));
+                }
+                string text = PrintAndRead(pWorkspace, "btnPrintBilagor", null);
+                Assert.Contains("1\tHyresavi\t2018\tJanuari", text);
+                Assert.Contains("2\tPensionsbesked\t2018\tHelår", text);
+            });
+        }
+
+        [Fact]
         public void MissingTemplateIsReportedAndTheViewerCloses()
         {
             string template = SettingsTool.GetReportTemplatesPath() + BusinessManager.GetReportTemplates().GetByName("Kostnadsräkning").Value;
