@@ -252,8 +252,8 @@ namespace Raltalin.Tests
                     FormTestHelper.Click(FormTestHelper.Field<RadButton>(pWorkspace, "btnBilagorNy"));
                 }
                 string text = PrintAndRead(pWorkspace, "btnPrintBilagor", null);
-                Assert.Contains("1\tHyresavi\t2018\tJanuari", text);
-                Assert.Contains("2\tPensionsbesked\t2018\tHelår", text);
+                Assert.Contains("1\tHyresavi\tJanuari", text);
+                Assert.Contains("2\tPensionsbesked\tHelår", text);
             });
         }
 
