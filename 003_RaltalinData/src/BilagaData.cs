@@ -337,7 +337,8 @@ namespace Raltalin.Data
                 if (lResultat > 0)
                 {
                     var lParameter2 = new SQLiteParameter("bilagaid", SQLiteType.Int32) { Value = lAttachmentid};
-                    return DataManager.ExecuteCommand(SqlStatements.DELETE_DOKUMENT_BYBILAGAID, lParameter2);
+                    DataManager.ExecuteCommand(SqlStatements.DELETE_DOKUMENT_BYBILAGAID, lParameter2);
+                    return lResultat;
                 }
 
                 return -1;

@@ -518,6 +518,9 @@ namespace Raltalin.Tests
                     Assert.Equal("5", accounts.GetById(account).BilagaNr);
                 Assert.Equal(1, attachments.DeleteByNr(5, period));
                 Assert.Empty(documents.GetAllByHuvudmanId(ward));
+                // A voucher with no file is deleted by its number all the same.
+                attachments.Add(new BilagaDto { BilagaNummer = 2, Namn = "Kontoutdrag", Notering = "", HuvudmanId = ward, Ar = 2018, PeriodId = period });
+                Assert.Equal(1, attachments.DeleteByNr(2, period));
 
                 attachments.Add(new BilagaDto { BilagaNummer = 1, Namn = "Intyg", Notering = "", HuvudmanId = ward, Ar = 2018, PeriodId = period, Dokument = Document(ward) });
                 Assert.Equal(1, attachments.DeleteById(attachments.GetByBilagaNr(1, period).Id));
