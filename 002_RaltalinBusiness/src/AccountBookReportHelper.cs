@@ -138,7 +138,7 @@ namespace Raltalin.Business
                                                    DayOfYear = Convert.ToInt32(row["dayofyear"]),
                                                    Date = new DateTime(mYear, 1, 1).AddDays(Convert.ToInt32(row["dayofyear"]) - 1).ToShortDateString(),
                                                    VerificationNo = row["verificationno"].ToString(),
-                                                   Amount = Math.Abs(Convert.ToInt64(row["amount"]) / 100),
+                                                   Amount = Math.Abs(Convert.ToInt64(row["amount"])),
                                                    Note = row["note"].ToString(),
                                                    InBook = Convert.ToInt32(row["inbook"])
                                                };
