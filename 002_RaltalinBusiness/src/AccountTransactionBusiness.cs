@@ -182,7 +182,7 @@ namespace Raltalin.Business
 					}
 					else if(rows.Count == 2)
 					{
-						if (!mAccountId.Equals(rows[0]["accountid"]))
+						if (mAccountId != Convert.ToInt32(rows[0]["accountid"]))
 						{
 							return rows[0];
 						}
