@@ -226,9 +226,10 @@ namespace Raltalin.Business
                 // format. A format containing a slash makes the name an invalid path, and the
                 // catch below then turns that into false.
                 string fileName = SettingsTool.GetCurrentDbPath() + "uppdateringbackup-" + DateTime.Today.ToShortDateString() + ".grdb";
-                // Overwrite is true, so a second update on the same day replaces that day's backup
-                // with the already upgraded file.
-                File.Copy(SettingsTool.GetCurrentDbPathAndName(), fileName, true);
+                // An existing backup from the same day is kept, so it still holds the file as it
+                // was before that day's first update.
+                if (!File.Exists(fileName))
+                    File.Copy(SettingsTool.GetCurrentDbPathAndName(), fileName, true);
                 return true;
             }
             catch (Exception)
