@@ -159,6 +159,8 @@ namespace Raltalin.Business
         private List<KontoDto> GetSkulder()
         {
             var result = BusinessManager.GetDebt(mHuvudmanId, mYear).GetAll(DataEnums.Nummerformat.STANDARD);
+            // Start from 0, because adding to a null long? would keep the result null.
+            if (mSkulderTotaltSlut == null) mSkulderTotaltSlut = 0;
             foreach (KontoDto dto in result)
             {
                 mSkulderTotaltStart += dto.StartSaldo;
