@@ -55,7 +55,7 @@ namespace Raltalin.Business
         }
 
         /// <summary>
-        /// The count query gets no beneficiary id, unlike Dependants.
+        /// Counts the rows that Dependants returns for mBeneficiaryId.
         /// </summary>
         public int DependantCount
         {
@@ -63,7 +63,7 @@ namespace Raltalin.Business
             {
                 try
                 {
-                    return mDataManager.SelectDependantScalar( "COUNT(*)");
+                    return mDataManager.SelectDependants(mBeneficiaryId, "*").Count;
                 }
                 catch (Exception e)
                 {
