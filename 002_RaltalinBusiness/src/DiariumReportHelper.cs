@@ -62,9 +62,8 @@ namespace Raltalin.Business
 					lDiarium.Year = mYear;
 					lDiarium.DayOfYear = (lRow["dayofyear"] == DBNull.Value ? 0 : Convert.ToInt32(lRow["dayofyear"]));
          
-					// This converts dayofyear directly, so a null there throws even though
-					// DayOfYear above falls back to 0.
-					lDiarium.Date = (new DateTime(mYear, 1, 1)).AddDays(Convert.ToInt32(lRow["dayofyear"]) - 1).ToShortDateString();
+					// This uses DayOfYear above, so a null dayofyear falls back to 0.
+					lDiarium.Date = (new DateTime(mYear, 1, 1)).AddDays(lDiarium.DayOfYear - 1).ToShortDateString();
 					
 					lDiarium.Time = (lRow["thetime"] == DBNull.Value ? "" : String.Format("{0:t}", CalenderUtility.StringToDateTime(lRow["thetime"].ToString())));
 
