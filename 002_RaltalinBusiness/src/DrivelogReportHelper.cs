@@ -64,7 +64,7 @@ namespace Raltalin.Business
                                               Information = row["information"].ToString(), 
                                               Year = mYear, 
                                               DayOfYear = row["dayofyear"] == DBNull.Value ? 0 : Convert.ToInt32(row["dayofyear"]), 
-                                              Date = new DateTime(mYear, 1, 1).AddDays(Convert.ToInt32(row["dayofyear"]) - 1).ToShortDateString(), 
+                                              Date = row["dayofyear"] == DBNull.Value ? string.Empty : new DateTime(mYear, 1, 1).AddDays(Convert.ToInt32(row["dayofyear"]) - 1).ToShortDateString(), 
                                               BenificiaryId = mBenificiaryId, 
                                               DriveFrom = row["drivefrom"].ToString(), 
                                               DriveTo = row["driveto"].ToString(), 
