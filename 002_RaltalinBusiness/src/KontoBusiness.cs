@@ -361,7 +361,7 @@ namespace Raltalin.Business
         {
 
             // The result stays null when there are no verifications, or when none of them falls on
-            // or after the requested day.
+            // or before the requested day.
             long? amount;
             amount = null;
 
@@ -390,12 +390,11 @@ namespace Raltalin.Business
 
                     lVerifications[i].SaldoKontoEfter = lVerifications[i].SaldoKontoInnan + lVerifications[i].Belopp;
 
-                    // The first verification on or after the requested day sets the amount. Later
-                    // rows with the same date keep updating it, and the loop stops when the date
-                    // changes. Example: opening 1000, rows +200 on day 10, -50 on day 10 and +30
-                    // on day 20, with day 10 requested, give 1200, then 1150, then a return of
-                    // 1150.
-                    if (dto.TransaktionDatum >= dag)
+                    // Each verification on or before the requested day updates the amount, and the
+                    // loop stops when the next row falls after that day. Example: opening 1000,
+                    // rows +200 on day 10, -50 on day 10 and +30 on day 20, with day 10 requested,
+                    // give 1200, then 1150, then a return of 1150.
+                    if (dto.TransaktionDatum <= dag)
                     {
                         amount = lVerifications[i].SaldoKontoEfter;
 
@@ -405,7 +404,7 @@ namespace Raltalin.Business
                         {
                             // The dates are compared with greater-than, which only gives a correct
                             // cutoff when the list is in date order.
-                            if (lVerifications[i + 1].TransaktionDatum > lVerifications[i].TransaktionDatum)
+                            if (DateTimeUtility.GetDateFromYearAndDayAsDateTime(lVerifications[i + 1].Ar, lVerifications[i + 1].Arsdag) > dag)
                                 return amount;
                         }
                     }

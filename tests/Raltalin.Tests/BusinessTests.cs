@@ -56,7 +56,8 @@ namespace Raltalin.Tests
             Assert.Equal(600000, konto.SaldoForandring);
             Assert.Equal(new DateTime(2018, 1, 1), konto.DatumStartSaldo);
             Assert.Equal(1300000, accounts.GetBalance(bank, 25));
-            Assert.Equal(700000, accounts.GetBalance(bank, 26));
+            Assert.Equal(1300000, accounts.GetBalance(bank, 26));
+            Assert.Equal(700000, accounts.GetBalance(bank, 365));
 
             var income = BusinessManager.GetInkomstTransaktionsposter(ward.Period).GetAll(true, CommonEnums.TransaktionTyp.Inkomst, false, FORMAT).Single();
             Assert.Equal(new DateTime(2018, 1, 25), income.TransaktionDatum);
