@@ -59,7 +59,7 @@ namespace Raltalin.Business
         {
             try
             {
-                mDataManager.DeleteEvent(pTaskId);
+                mDataManager.DeleteTask(pTaskId);
             }
             catch (Exception exc)
             {
