@@ -283,9 +283,9 @@ namespace Raltalin.Business
         /// </summary>
         public int ResetVerifikationsNr(int pPeriodId)
         {
-            using (VerifikationData transactionData = new VerifikationData(PeriodId))
+            using (VerifikationData transactionData = new VerifikationData(pPeriodId))
             {
-                // Resets numbers for the period the instance was built with.
+                // Resets numbers for the period passed in.
                 return transactionData.ResetVerifikationsNr();
             }
         }
