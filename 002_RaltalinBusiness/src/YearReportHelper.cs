@@ -138,6 +138,8 @@ namespace Raltalin.Business
             {
                 yearReport.MonetariesTotalBalanceStart = yearReport.MonetariesTotalBalanceStart + yearReport.AssetsTotalBalanceStart;
                 yearReport.MonetariesTotalBalanceEnd = yearReport.MonetariesTotalBalanceEnd + yearReport.AssetsTotalBalanceEnd;
+                yearReport.SumMonetariesStartAndIncomes = yearReport.MonetariesTotalBalanceStart + mIncomesTotal;
+                yearReport.SumMonetariesEndAndExpenses = yearReport.MonetariesTotalBalanceEnd + Math.Abs(mExpensesTotal);
                 for (i = 0; i < yearReport.AssetsStart.Count; i++)
                 {
                     yearReport.MonetariesStart.Add(yearReport.AssetsStart[i]);
