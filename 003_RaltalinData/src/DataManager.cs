@@ -433,7 +433,7 @@ namespace Raltalin.Data
             try
             {
                 var script = new SQLiteScript { ScriptText = dbData, Connection = mSqLiteConnection };
-                script.Connection.Open();
+                if (script.Connection.State != ConnectionState.Open) script.Connection.Open();
                 // No error handler is attached here, so the first failing statement throws and the
                 // whole rebuild is rolled back.
                 script.Execute();
