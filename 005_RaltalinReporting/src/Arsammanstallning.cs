@@ -21,6 +21,7 @@ namespace Raltalin.Reporting
             // GetKontoposter reads mPeriodId and mAr rather than taking them as parameters, so
             // these two fields must be set before it is called.
             mPeriodId = PeriodId;
+            mTotalBelopp = 0;
             var period = BusinessManager.GetPeriodBusiness().GetById(PeriodId);
             mAr = period.Ar;
 
@@ -50,8 +51,8 @@ namespace Raltalin.Reporting
                     break;
             }
 
-            // mTotalBelopp is only ever added to and is never reset on this instance. Calling this
-            // method twice on the same object carries the first call's total into the second.
+            // mTotalBelopp is reset at the start of this method and then added to by GetKontoposter,
+            // so each call reports only its own total.
             vm.TotalSumma = mTotalBelopp;
             vm.TotalSummaFormatterad = FormatUtility.FormatAmountToPresentationValue(vm.TotalSumma,
                 CommonEnums.Nummerformat.Date_Amount);
@@ -297,8 +298,8 @@ namespace Raltalin.Reporting
                         if (lKontopost.BeloppTotalt > 0)
                             lKontoposter.Add(lKontopost);
 
-                        // Adds into the same field as the income branch. A single instance that
-                        // ran both report types would show their combined sum.
+                        // Adds into the same field as the income branch. The field is reset at the
+                        // start of each GetReportData call.
                         mTotalBelopp = mTotalBelopp + lKontopost.BeloppTotalt;
                     }
                     break;
