@@ -137,11 +137,11 @@ namespace Raltalin.Reporting
                     dto.IsSlutRapport = "X";
                     break;
                 case (int)ReportType.SlutRedovBlanketten:
-                    // Nullable addition: a null asset end total on line 105 turns the bank end
-                    // total null as well.
+                    // A null asset end total on line 105 counts as 0 here, so the bank end total
+                    // keeps its value.
                     dto.BankmedelTotaltSaldoStart += dto.TillgangTotaltSaldoStart;
                     dto.BankmedelTotaltStartFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelTotaltSaldoStart, CommonEnums.Nummerformat.ENDASTORE);
-                    dto.BankmedelTotaltSaldoSlut += dto.TillgangTotaltSaldoSlut;
+                    dto.BankmedelTotaltSaldoSlut += dto.TillgangTotaltSaldoSlut ?? 0;
                     dto.BankmedelTotaltSlutFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelTotaltSaldoSlut, CommonEnums.Nummerformat.ENDASTORE);
                     // Adds the same asset objects to the bank lists, so the form shows assets as
                     // bank rows. The asset lists keep their entries.
@@ -157,7 +157,7 @@ namespace Raltalin.Reporting
                 case (int)ReportType.ArRedovobl:
                     dto.BankmedelTotaltSaldoStart += dto.TillgangTotaltSaldoStart;
                     dto.BankmedelTotaltStartFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelTotaltSaldoStart, CommonEnums.Nummerformat.ENDASTORE);
-                    dto.BankmedelTotaltSaldoSlut += dto.TillgangTotaltSaldoSlut;
+                    dto.BankmedelTotaltSaldoSlut += dto.TillgangTotaltSaldoSlut ?? 0;
                     dto.BankmedelTotaltSlutFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelTotaltSaldoSlut, CommonEnums.Nummerformat.ENDASTORE);
                     for (int i = 0; i < dto.TillgangarStart.Count; i++)
                         dto.BankmedelStart.Add(dto.TillgangarStart[i]);
@@ -265,10 +265,10 @@ namespace Raltalin.Reporting
                 dto.SummaVardeforandringar = mTillgangarExklFastigheterTotaltStart - dto.SummaTillgangarExklFastigheterSlut;
             else
                 dto.SummaVardeforandringar = 0;
-            // Keeps the sum from turning null when there are no assets at the end. It is still
-            // null if the bank end total is null.
+            // Keeps the sum from turning null when there are no assets at the end. A null bank
+            // end total counts as 0 when assets exist.
             if (mTillgangarTotaltSlut != null)
-                dto.SummaBankmedelTillgangarTotalt = mBankmedelTotaltSlut + mTillgangarTotaltSlut;
+                dto.SummaBankmedelTillgangarTotalt = (mBankmedelTotaltSlut ?? 0) + mTillgangarTotaltSlut;
             else
                 dto.SummaBankmedelTillgangarTotalt = mBankmedelTotaltSlut;
             dto.SummaBankmedelTillgangarInklVardeforandring = dto.SummaBankmedelTillgangarTotalt;
@@ -327,14 +327,13 @@ namespace Raltalin.Reporting
             if (dto.SummaVardeforandringar > 0 && dto.SummaVardeforandringar != null)
             {
                 dto.Formatteringar.VardeforandringNegativ = "-";
-                // The positive or negative box receives the formatted end total for assets other
-                // than properties, not the difference.
-                dto.Formatteringar.VardeforandringPositiv = dto.Formatteringar.TillgangarSummaExklFastigheterSlut;
+                // The positive or negative box receives the formatted value change.
+                dto.Formatteringar.VardeforandringPositiv = dto.Formatteringar.TillgangarSummaVardeforandring;
             }
             if (dto.SummaVardeforandringar < 0 && dto.SummaVardeforandringar != null)
             {
                 dto.Formatteringar.VardeforandringPositiv = "-";
-                dto.Formatteringar.VardeforandringNegativ = dto.Formatteringar.TillgangarSummaExklFastigheterSlut;
+                dto.Formatteringar.VardeforandringNegativ = dto.Formatteringar.TillgangarSummaVardeforandring;
             }
 
             // Purchases go in as the first argument and sales as the second. See
@@ -355,7 +354,7 @@ namespace Raltalin.Reporting
                     // strings written are the ones in Formatteringar.
                     dto.BankmedelTotaltSaldoStart += dto.TillgangTotaltSaldoStart;
                     dto.Formatteringar.BankmedelSummaStart = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelTotaltSaldoStart, CommonEnums.Nummerformat.ENDASTORE);
-                    dto.BankmedelTotaltSaldoSlut += dto.TillgangTotaltSaldoSlut;
+                    dto.BankmedelTotaltSaldoSlut += dto.TillgangTotaltSaldoSlut ?? 0;
                     dto.Formatteringar.BankmedelSummaSlut = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelTotaltSaldoSlut, CommonEnums.Nummerformat.ENDASTORE);
                     for (int i = 0; i < dto.TillgangarStart.Count; i++)
                         dto.BankmedelStart.Add(dto.TillgangarStart[i]);
@@ -369,7 +368,7 @@ namespace Raltalin.Reporting
                 case (int)ReportType.ArRedovobl:
                     dto.BankmedelTotaltSaldoStart += dto.TillgangTotaltSaldoStart;
                     dto.Formatteringar.BankmedelSummaStart = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelTotaltSaldoStart, CommonEnums.Nummerformat.ENDASTORE);
-                    dto.BankmedelTotaltSaldoSlut += dto.TillgangTotaltSaldoSlut;
+                    dto.BankmedelTotaltSaldoSlut += dto.TillgangTotaltSaldoSlut ?? 0;
                     dto.Formatteringar.BankmedelSummaSlut = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelTotaltSaldoSlut, CommonEnums.Nummerformat.ENDASTORE);
                     for (int i = 0; i < dto.TillgangarStart.Count; i++)
                         dto.BankmedelStart.Add(dto.TillgangarStart[i]);
@@ -511,12 +510,12 @@ namespace Raltalin.Reporting
             if (dto.SummaVardeforandringar > 0 && dto.SummaVardeforandringar != null)
             {
                 dto.Formatteringar.VardeforandringNegativ = "-";
-                dto.Formatteringar.VardeforandringPositiv = dto.Formatteringar.TillgangarSummaExklFastigheterSlut;
+                dto.Formatteringar.VardeforandringPositiv = dto.Formatteringar.TillgangarSummaVardeforandring;
             }
             if (dto.SummaVardeforandringar < 0 && dto.SummaVardeforandringar != null)
             {
                 dto.Formatteringar.VardeforandringPositiv = "-";
-                dto.Formatteringar.VardeforandringNegativ = dto.Formatteringar.TillgangarSummaExklFastigheterSlut;
+                dto.Formatteringar.VardeforandringNegativ = dto.Formatteringar.TillgangarSummaVardeforandring;
             }
 
             dto.Formatteringar.SummaSammanstallningA = FormatUtility.FormatAmountToPresentationValue(BeraknaSammanstallningA(dto.SummaTillgangarKop, dto.SummaTillgangarForsaljning), CommonEnums.Nummerformat.ENDASTORE);
@@ -533,7 +532,7 @@ namespace Raltalin.Reporting
                 case (int)ReportType.SlutRedovBlanketten:
                     dto.BankmedelTotaltSaldoStart += dto.TillgangTotaltSaldoStart;
                     dto.Formatteringar.BankmedelSummaStart = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelTotaltSaldoStart, CommonEnums.Nummerformat.ENDASTORE);
-                    dto.BankmedelTotaltSaldoSlut += dto.TillgangTotaltSaldoSlut;
+                    dto.BankmedelTotaltSaldoSlut += dto.TillgangTotaltSaldoSlut ?? 0;
                     dto.Formatteringar.BankmedelSummaSlut = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelTotaltSaldoSlut, CommonEnums.Nummerformat.ENDASTORE);
                     for (int i = 0; i < dto.TillgangarStart.Count; i++)
                         dto.BankmedelStart.Add(dto.TillgangarStart[i]);
@@ -547,7 +546,7 @@ namespace Raltalin.Reporting
                 case (int)ReportType.ArRedovobl:
                     dto.BankmedelTotaltSaldoStart += dto.TillgangTotaltSaldoStart;
                     dto.Formatteringar.BankmedelSummaStart = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelTotaltSaldoStart, CommonEnums.Nummerformat.ENDASTORE);
-                    dto.BankmedelTotaltSaldoSlut += dto.TillgangTotaltSaldoSlut;
+                    dto.BankmedelTotaltSaldoSlut += dto.TillgangTotaltSaldoSlut ?? 0;
                     dto.Formatteringar.BankmedelSummaSlut = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelTotaltSaldoSlut, CommonEnums.Nummerformat.ENDASTORE);
                     for (int i = 0; i < dto.TillgangarStart.Count; i++)
                         dto.BankmedelStart.Add(dto.TillgangarStart[i]);
@@ -716,12 +715,12 @@ namespace Raltalin.Reporting
             if (dto.SummaVardeforandringar > 0 && dto.SummaVardeforandringar != null)
             {
                 dto.Formatteringar.VardeforandringNegativ = "-";
-                dto.Formatteringar.VardeforandringPositiv = dto.Formatteringar.TillgangarSummaExklFastigheterSlut;
+                dto.Formatteringar.VardeforandringPositiv = dto.Formatteringar.TillgangarSummaVardeforandring;
             }
             if (dto.SummaVardeforandringar < 0 && dto.SummaVardeforandringar != null)
             {
                 dto.Formatteringar.VardeforandringPositiv = "-";
-                dto.Formatteringar.VardeforandringNegativ = dto.Formatteringar.TillgangarSummaExklFastigheterSlut;
+                dto.Formatteringar.VardeforandringNegativ = dto.Formatteringar.TillgangarSummaVardeforandring;
             }
 
             dto.Formatteringar.SummaSammanstallningA = FormatUtility.FormatAmountToPresentationValue(BeraknaSammanstallningA(dto.SummaTillgangarKop, dto.SummaTillgangarForsaljning), CommonEnums.Nummerformat.ENDASTORE);

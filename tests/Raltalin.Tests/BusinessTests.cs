@@ -58,6 +58,8 @@ namespace Raltalin.Tests
             Assert.Equal(1300000, accounts.GetBalance(bank, 25));
             Assert.Equal(1300000, accounts.GetBalance(bank, 26));
             Assert.Equal(700000, accounts.GetBalance(bank, 365));
+            // A ward with no assets: the authority's form keeps the bank money at the period's end.
+            Assert.Equal(700000, new Raltalin.Reporting.Arsredovisning().GetYearReport(ward.Period, (int)ReportType.ArRedovobl).BankmedelTotaltSaldoSlut);
 
             var income = BusinessManager.GetInkomstTransaktionsposter(ward.Period).GetAll(true, CommonEnums.TransaktionTyp.Inkomst, false, FORMAT).Single();
             Assert.Equal(new DateTime(2018, 1, 25), income.TransaktionDatum);
