@@ -69,9 +69,15 @@ namespace Raltalin.Reporting
                     }
                 }
                 // The opening balance becomes the balance before the first transaction shown. If
-                // none fall within the chosen days, it stays at the account's start balance.
+                // none fall within the chosen days, it is the balance after the last earlier transaction.
                 if (kassabokReport.Verifikationer.Count > 0)
                     kassabokReport.SaldoStart = kassabokReport.Verifikationer[0].SaldoKontoInnan;
+                else
+                {
+                    var tidigare = verifikationer.LastOrDefault(v => v.Arsdag < Startdag);
+                    if (tidigare != null)
+                        kassabokReport.SaldoStart = tidigare.SaldoKontoEfter;
+                }
 
                 kassabokReport.SaldoSlut = kassabokReport.Verifikationer.Count > 0 ? kassabokReport.Verifikationer[kassabokReport.Verifikationer.Count - 1].SaldoKontoEfter : kassabokReport.SaldoStart;
                 kassabokReport.SaldoStartFormatterad = FormatUtility.FormatAmountToPresentationValue(kassabokReport.SaldoStart, Enums.CommonEnums.Nummerformat.FyrSiffror);

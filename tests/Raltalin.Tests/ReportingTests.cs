@@ -126,6 +126,9 @@ namespace Raltalin.Tests
             Assert.Contains("Pension\t" + Amount(1000000) + "\t" + Amount(1500000) + "\t" + Amount(2500000), text);
             Assert.Contains("Hyra\t" + Amount(2500000) + "\t" + Amount(-30000) + "\t" + Amount(2470000), text);
             Assert.Contains("Utgående saldo: " + Amount(2450000), text);
+            // Days with no transaction of their own start from the balance the earlier ones left.
+            text = Render("Kassabok", null, "PeriodId", mData.PeriodId, "Startdag", 100, "Slutdag", 365, "KontoId", mData.BankId, "HuvudmanNamn", Name());
+            Assert.Contains("Ingående saldo: " + Amount(2450000), text);
 
             text = Render("Kontospecifikation", null, "PeriodId", mData.PeriodId, "Startdag", 1, "Slutdag", 365, "Transaktionsnamn", "Pension", "Rapporttyp", (int)CommonEnums.RapportTyp.Inkomstlista, "HuvudmanNamn", Name());
             Assert.Contains("Kontospecifikation - inkomst", text);
