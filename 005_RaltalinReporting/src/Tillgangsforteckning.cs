@@ -19,8 +19,8 @@ namespace Raltalin.Reporting
 
         #region Member Variables
         /// <summary>
-        /// These totals are fields, not locals, so they keep adding up across calls on the same
-        /// instance; each call's sums start from whatever earlier calls left.
+        /// These totals are fields, not locals; each call resets them to zero before it starts
+        /// adding up its sums.
         /// </summary>
         long mTillgangarTotalt;
         long mSkulderTotalt;
@@ -33,6 +33,7 @@ namespace Raltalin.Reporting
         [DataObjectMethod(DataObjectMethodType.Select)]
         public TillgangsforteckningRapportDto GetReportData(int PeriodId)
         {
+            mTillgangarTotalt = mSkulderTotalt = mBankkontonTotalt = mFastVardepapperTotalt = 0;
             // Hämta tillgångsförteckningsdokumentet
             var huvudman = BusinessManager.GetHuvudmanBusiness().GetByPeriodId(PeriodId);
             var raltalin = BusinessManager.GetRaltalinBusiness().GetById(BusinessManager.GetRaltalinBusiness().GetCurrentId());
