@@ -246,6 +246,7 @@ namespace Raltalin.Main {
                     $"Kunde inte spara{Environment.NewLine}{Environment.NewLine}Bilaga", SettingsTool.GetApplicationNameAndVersion(),
                     MessageBoxButtons.OK, RadMessageIcon.Error);
             RadMessageBox.Instance.Dispose();
+            this.DialogResult = DialogResult.Cancel;
           }
           Close();
         }
