@@ -49,7 +49,7 @@ namespace Raltalin.Main
             var allHandelsetyps = BusinessManager.GetHandelseBusiness().GetAllEventTypes();
 
             // The match ignores case, so "Möte" and "möte" count as the same name.
-            if (allHandelsetyps.Any(pKontaktTypDto => pKontaktTypDto.Namn.ToLower() == (txtName.Text.ToLower())))
+            if (allHandelsetyps.Any(pKontaktTypDto => pKontaktTypDto.Id != mHandelsetypId && pKontaktTypDto.Namn.ToLower() == (txtName.Text.ToLower())))
             {
                RadMessageBox.Show($@"Du har redan en händelsetyp med benämningen{Environment.NewLine}{Environment.NewLine}{txtName.Text}{Environment.NewLine}{Environment.NewLine}Ändra benämning för händelsetypen.", SettingsTool.GetApplicationNameAndVersion(), MessageBoxButtons.OK, RadMessageIcon.Info);
                 RadMessageBox.Instance.Dispose();
@@ -153,6 +153,7 @@ namespace Raltalin.Main
             {
                 RadMessageBox.Show($@"Kunde inte spara{Environment.NewLine}{Environment.NewLine}händelsetyp{Environment.NewLine}{Environment.NewLine}{exc.Message}", SettingsTool.GetApplicationNameAndVersion(), MessageBoxButtons.OK, RadMessageIcon.Error);
                 RadMessageBox.Instance.Dispose();
+                DialogResult = DialogResult.None;
             }
         }
 
