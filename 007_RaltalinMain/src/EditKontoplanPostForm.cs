@@ -56,6 +56,19 @@ namespace Raltalin.Main
             {
                 if (mTransaktionId != 0)
                 {
+                    if (!string.Equals(mUtgiftDto.Namn, mOldName, StringComparison.OrdinalIgnoreCase) &&
+                        BusinessManager.GetExpense().GetByName(mUtgiftDto.Namn, mUtgiftDto.KontoplanId) != null)
+                    {
+                        RadMessageBox.Show(
+                            $@"Kunde inte spara utgiftspost.{Environment.NewLine}{Environment.NewLine}Namnet används redan i denna kontoplan. " +
+                            "Ändra namnet på utgiftsposten!", SettingsTool.GetApplicationNameAndVersion(),
+                            MessageBoxButtons.OK,
+                            RadMessageIcon.Error);
+                        RadMessageBox.Instance.Dispose();
+                        txtName.Focus();
+                        txtName.SelectAll();
+                        return;
+                    }
                     if (BusinessManager.GetAccountScheme().UpdateExpense(mUtgiftDto) == 1)
                     {
                         // Renames every use of the loaded name to the new name within this plan,
@@ -73,7 +86,7 @@ namespace Raltalin.Main
                 }
                 else
                 {
-                    // Duplicate names are checked only when creating, and only within the same
+                    // Duplicate names are checked only within the same
                     // plan.
                     var Utgiftspost = BusinessManager.GetExpense().GetByName(mUtgiftDto.Namn, mUtgiftDto.KontoplanId);
                     if (Utgiftspost != null)
@@ -126,6 +139,19 @@ namespace Raltalin.Main
             {
                 if (mTransaktionId != 0)
                 {
+                    if (!string.Equals(mInkomstDto.Namn, mOldName, StringComparison.OrdinalIgnoreCase) &&
+                        BusinessManager.GetIncome().GetByName(mInkomstDto.Namn, mInkomstDto.KontoplanId) != null)
+                    {
+                        RadMessageBox.Show(
+                            $@"Kunde inte spara inkomstpost.{Environment.NewLine}{Environment.NewLine}Namnet används redan i denna kontoplan. " +
+                            "Ändra namnet på inkomstposten!", SettingsTool.GetApplicationNameAndVersion(),
+                            MessageBoxButtons.OK,
+                            RadMessageIcon.Error);
+                        RadMessageBox.Instance.Dispose();
+                        txtName.Focus();
+                        txtName.SelectAll();
+                        return;
+                    }
                     if (BusinessManager.GetAccountScheme().UpdateIncome(mInkomstDto) == 1)
                     {
                         DialogResult = BusinessManager.GetAccountScheme()

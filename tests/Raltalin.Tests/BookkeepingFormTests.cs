@@ -343,14 +343,25 @@ namespace Raltalin.Tests
                     WhenShown(pPost => Text(pPost, "txtName", "El"));
                     FormTestHelper.WhenDialogOpens(pPlan =>
                     {
-                        utgifter = FormTestHelper.Field<RadListControl>(pPlan, "listUtgifter").Items.Select(pItem => pItem.Text).ToArray();
-                        FormTestHelper.Click(FormTestHelper.Field<RadButton>(pPlan, "btnClose"));
+                        var lista = FormTestHelper.Field<RadListControl>(pPlan, "listUtgifter");
+                        utgifter = lista.Items.Select(pItem => pItem.Text).ToArray();
+                        lista.SelectedItem = lista.Items.Single(pItem => pItem.Text == "El");
+                        ClickLater(FormTestHelper.Field<RadButton>(pPlan, "btnUtgiftAndra"));
                     });
+                    // Ändra on El: the name Hyra is the plan's already, so the save is refused and
+                    // the screen stays open until Avbryt.
+                    WhenShown(pPost => Text(pPost, "txtName", "Hyra"));
+                    FormTestHelper.Answer(DialogResult.OK);
+                    FormTestHelper.WhenDialogOpens(pPost => FormTestHelper.Click(FormTestHelper.Field<RadButton>(pPost, "btnCancel")));
+                    FormTestHelper.WhenDialogOpens(pPlan => FormTestHelper.Click(FormTestHelper.Field<RadButton>(pPlan, "btnClose")));
                     Click(konfiguration, "btnKontoplanOppna");
 
                     Assert.Equal(new[] { "El", "Hyra" }, utgifter);
+                    Assert.Equal(new[] { "El", "Hyra" }, BusinessManager.GetAccountScheme().GetById(kopia.Id).Utgifter.Select(pPost => pPost.Namn).OrderBy(pNamn => pNamn));
                     Assert.Equal(new[] { "Hyra" }, BusinessManager.GetAccountScheme().GetById(ward.KontoplanId).Utgifter.Select(pPost => pPost.Namn));
-                    Assert.Equal(new[] { "Kopiera kontoplan", "Kontoplan", "Ny/ändra utgiftpost", "Kontoplan" }, FormTestHelper.Dialogs.Skip(1));
+                    Assert.Equal(new[] { "Kopiera kontoplan", "Kontoplan", "Ny/ändra utgiftpost", "Kontoplan", "Ny/ändra utgiftpost",
+                        "Kunde inte spara utgiftspost." + Environment.NewLine + Environment.NewLine + "Namnet används redan i denna kontoplan. Ändra namnet på utgiftsposten!",
+                        "Ny/ändra utgiftpost", "Kontoplan" }, FormTestHelper.Dialogs.Skip(1));
                 }
             });
         }
