@@ -99,9 +99,9 @@ namespace Raltalin.Main
             per = null;
 
             // Unaccompanied minors ("Ensamkommande barn") get a reduced menu, and this branch
-            // leaves the bankmedel, tillgång, skuld, inkomst and utgift business objects for the
-            // period unloaded. Code that later fills those grids must not assume they were
-            // refreshed for this period.
+            // reloads only the disposable bankmedel object, leaving the other bankmedel,
+            // tillgång, skuld, inkomst and utgift business objects for the period unloaded. Code
+            // that later fills those grids must not assume they were refreshed for this period.
             if (BusinessManager.GetHuvudmanBusiness().GetById(mHuvudmanId).HuvudmanTyp == "Ensamkommande barn")
             {
                 // Positions are hard-coded in the designer's node tree. The hidden nodes stay
@@ -121,6 +121,7 @@ namespace Raltalin.Main
                 pageViewBankmedel.Pages[1].Enabled = false;
                 pageViewBankmedel.Pages[1].Text = "";
                 pageViewBankmedel.Pages[0].Text = "Bankmedel / kontanter";
+                mBankmedelDisponeras = BusinessManager.GetBankmedel(mPeriodId);
             }
             else
             {
