@@ -328,6 +328,7 @@ namespace Raltalin.Main
 					{
 						RadMessageBox.Show(string.Format("Kunde inte uppdatera{0}{1}Körjournal post", Environment.NewLine, Environment.NewLine), SettingsTool.GetApplicationNameAndVersion(), MessageBoxButtons.OK, RadMessageIcon.Error);
 						RadMessageBox.Instance.Dispose();
+						DialogResult = DialogResult.None;
 					}
 				}
 			}
@@ -335,6 +336,7 @@ namespace Raltalin.Main
 			{
 				RadMessageBox.Show(string.Format("Kunde inte spara{0}{1}Körjournal post{2}{3}{4}", Environment.NewLine, Environment.NewLine, Environment.NewLine, Environment.NewLine, e.Message), SettingsTool.GetApplicationNameAndVersion(), MessageBoxButtons.OK, RadMessageIcon.Error);
 				RadMessageBox.Instance.Dispose();
+				DialogResult = DialogResult.None;
 			}
 		}
 
