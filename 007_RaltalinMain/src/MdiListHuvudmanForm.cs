@@ -113,7 +113,7 @@ namespace Raltalin.Main
       // was.
       if( BusinessManager.GetHuvudmanBusiness().Delete( beneficiaryId ) != 1 ) return;
 
-      Binddata( true );
+      Binddata( mArkiverade == "ej arkiverade" );
 
     }
 
@@ -244,7 +244,7 @@ namespace Raltalin.Main
     void HuvudmanListaFormEnter( object pSender, EventArgs pE )
     {
       // Rebinding on each Enter shows changes made in other forms.
-      Binddata( true );
+      Binddata( mArkiverade == "ej arkiverade" );
     }
 
     void BeneficiariesFormFormClosed( object pSender, FormClosedEventArgs pE )
