@@ -42,6 +42,9 @@ namespace Raltalin.Main {
         }
 
         private void InitFormComponents() {
+            if (mAutoTransactionDto == null) {
+                return;
+            }
             switch (mAutoTransactionDto.TransaktionTyp) {
                     case (int) CommonEnums.TakeOrPayMoneyType.Inkomst:
                     Text = @"Inkomst";
