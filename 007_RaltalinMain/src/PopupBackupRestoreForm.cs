@@ -140,6 +140,10 @@ namespace Raltalin.Main
                 {
                     importOk = true;
                 }
+                else
+                {
+                    mError = true;
+                }
             }
             catch (Exception pE)
             {
@@ -232,6 +236,10 @@ namespace Raltalin.Main
                 {
                     restoreOk = true;
                 }
+                else
+                {
+                    mError = true;
+                }
             }
             catch (Exception pE)
             {
@@ -259,6 +267,7 @@ namespace Raltalin.Main
             catch (Exception pE)
             {
                 mErrorMessage = mErrorMessage + pE.Message + Environment.NewLine;
+                mError = true;
                 RestorOrgiginalDb();
             }
         }
