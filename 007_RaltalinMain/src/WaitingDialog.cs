@@ -19,6 +19,7 @@ namespace Raltalin.Main
         /// </summary>
         private static Thread mWaitingThread;
         private static WaitingDialog mWaitingDialog;
+        private static readonly ManualResetEvent mDialogReady = new ManualResetEvent(false);
         #endregion
 
         #region methods and eventhandlers
@@ -48,6 +49,7 @@ namespace Raltalin.Main
             // The dialog runs its own message loop on this thread, so its animation keeps running
             // while the calling thread is busy. IsBackground keeps it from holding the process
             // open at exit.
+            mDialogReady.Reset();
             mWaitingThread = new Thread(LaunchDialog) {IsBackground = true};
             mWaitingThread.Start(pMessage);
         }
@@ -57,8 +59,12 @@ namespace Raltalin.Main
         /// </summary>
         public static void CloseDialog()
         {
-            // The field is assigned on the worker thread. Until that happens, this call does
-            // nothing.
+            // The field is assigned on the worker thread. Wait until its window handle exists
+            // or the worker thread has finished.
+            if(mWaitingThread != null)
+            {
+                mDialogReady.WaitOne();
+            }
             if(mWaitingDialog != null)
             {
                 try
@@ -80,9 +86,17 @@ namespace Raltalin.Main
         /// <param name="pMessage"></param>
         private static void LaunchDialog(object pMessage)
         {
-            mWaitingDialog = new WaitingDialog(pMessage.ToString());
-            // This blocks until ExitThread is called on this thread.
-            Application.Run(mWaitingDialog);
+            try
+            {
+                mWaitingDialog = new WaitingDialog(pMessage.ToString());
+                mWaitingDialog.HandleCreated += delegate { mDialogReady.Set(); };
+                // This blocks until ExitThread is called on this thread.
+                Application.Run(mWaitingDialog);
+            }
+            finally
+            {
+                mDialogReady.Set();
+            }
         }
 
         /// <summary>
