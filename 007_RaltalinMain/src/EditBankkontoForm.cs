@@ -224,6 +224,7 @@ namespace Raltalin.Main
                     {
                         RadMessageBox.Show("Kunde inte spara bankmedel/kontanter.", SettingsTool.GetApplicationNameAndVersion(),MessageBoxButtons.OK, RadMessageIcon.Error);
                         RadMessageBox.Instance.Dispose();
+                        DialogResult = DialogResult.Cancel;
                     }
                     Close();
                 }
@@ -288,6 +289,7 @@ namespace Raltalin.Main
                     {
                         RadMessageBox.Show("Kunde inte spara bankmedel/kontanter.", SettingsTool.GetApplicationNameAndVersion(),MessageBoxButtons.OK, RadMessageIcon.Error);
                         RadMessageBox.Instance.Dispose();
+                        DialogResult = DialogResult.None;
                     }
                 }
             }

@@ -270,6 +270,7 @@ namespace Raltalin.Main {
                     $"Kunde inte uppdatera{Environment.NewLine}{Environment.NewLine}Bilaga", SettingsTool.GetApplicationNameAndVersion(),
                     MessageBoxButtons.OK, RadMessageIcon.Error);
             RadMessageBox.Instance.Dispose();
+            this.DialogResult = DialogResult.None;
           }
         }
       }
@@ -278,6 +279,7 @@ namespace Raltalin.Main {
                 $"Kunde inte spara{Environment.NewLine}{Environment.NewLine}Bilaga{Environment.NewLine}{Environment.NewLine}{exception.Message}",
                 SettingsTool.GetApplicationNameAndVersion(), MessageBoxButtons.OK, RadMessageIcon.Error);
         RadMessageBox.Instance.Dispose();
+        this.DialogResult = DialogResult.None;
       }
     }
 

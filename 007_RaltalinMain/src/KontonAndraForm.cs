@@ -234,6 +234,7 @@ namespace Raltalin.Main
                             RadMessageIcon.Error);
 
                         RadMessageBox.Instance.Dispose();
+                        DialogResult = DialogResult.Cancel;
                     }
 
                     Close();
@@ -311,6 +312,7 @@ namespace Raltalin.Main
                             MessageBoxButtons.OK, RadMessageIcon.Error);
 
                         RadMessageBox.Instance.Dispose();
+                        DialogResult = DialogResult.None;
                     }
                 }
             }

@@ -311,6 +311,7 @@ namespace Raltalin.Main
 					{
 						RadMessageBox.Show(string.Format("Kunde inte spara{0}{1}Körjournal post", Environment.NewLine, Environment.NewLine), SettingsTool.GetApplicationNameAndVersion(), MessageBoxButtons.OK, RadMessageIcon.Error);
 						RadMessageBox.Instance.Dispose();
+						DialogResult = DialogResult.Cancel;
 					}
 
 					Close();
