@@ -286,6 +286,7 @@ namespace Raltalin.Main
                                MessageBoxButtons.OK,
                                RadMessageIcon.Error);
             RadMessageBox.Instance.Dispose();
+            DialogResult = DialogResult.None;
          }
       }
 
