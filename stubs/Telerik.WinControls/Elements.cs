@@ -303,7 +303,7 @@ namespace Telerik.WinControls.Themes
 
 namespace Telerik.WinControls.Localization
 {
-    // 007 ApplicationForm.cs has `using Telerik.WinControls.Localization;` and uses nothing from it;
+    // Raltalin.Main ApplicationForm.cs has `using Telerik.WinControls.Localization;` and uses nothing from it;
     // this type only makes the namespace exist.
     internal static class LocalizationNamespace
     {
@@ -312,7 +312,7 @@ namespace Telerik.WinControls.Localization
 
 namespace Telerik.WinControls.UI.Export
 {
-    // 007 MdiLockupForm.cs has `using Telerik.WinControls.UI.Export;` and uses nothing from it; this
+    // Raltalin.Main MdiLockupForm.cs has `using Telerik.WinControls.UI.Export;` and uses nothing from it; this
     // type only makes the namespace exist.
     internal static class ExportNamespace
     {

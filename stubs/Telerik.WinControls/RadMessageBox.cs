@@ -63,7 +63,7 @@ namespace Telerik.WinControls
     /// </summary>
     public static class RadMessageBox
     {
-        // Named so because 007 Program.CheckLicense clears this field by reflection.
+        // Named so because Raltalin.Main Program.CheckLicense clears this field by reflection.
         private static RadMessageBoxForm radMessageBoxForm;
 
         /// <summary>The last message box form; the code disposes it after each Show.</summary>

@@ -86,7 +86,7 @@ namespace Raltalin.Tests
 
     /// <summary>
     /// Each report family as the viewers join it: the template file the reporttemplates row
-    /// names, the parameters RapportViewerForm sets for the type, the data class of 005 the
+    /// names, the parameters RapportViewerForm sets for the type, the data class of Raltalin.Reporting the
     /// template calls, rendered as plain text.
     /// </summary>
     public class ReportingTests : IClassFixture<ReportingFixture>

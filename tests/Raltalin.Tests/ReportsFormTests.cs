@@ -41,7 +41,7 @@ namespace Raltalin.Tests
     }
 
     /// <summary>
-    /// The 007 side of the reports, through the ward workspace's print buttons: RapportViewerForm,
+    /// The Raltalin.Main side of the reports, through the ward workspace's print buttons: RapportViewerForm,
     /// PopupPrintForm's choices, and the arguments the print code gives the report viewer program.
     /// </summary>
     public class ReportsFormTests : IClassFixture<ReportsFormFixture>

@@ -60,7 +60,7 @@ namespace Raltalin.ReportViewer
             // call creates.
             InitializeComponent();
             Arguments vArguments = new Arguments(pString);
-            // 007 sends the period; the ward and the year follow from it.
+            // Raltalin.Main sends the period; the ward and the year follow from it.
             if (vArguments["periodid"] != null)
             {
                 mPeriodId = Convert.ToInt32(vArguments["periodid"]);
@@ -450,7 +450,7 @@ namespace Raltalin.ReportViewer
                             break;
 
                     }
-                    // The values 007 sends by name go to the template parameters of that name.
+                    // The values Raltalin.Main sends by name go to the template parameters of that name.
                     foreach (var vValue in new Dictionary<string, object> { { "PeriodId", mPeriodId }, { "Parameter1", mParameter1 }, { "parameter3", mParameter3 }, { "parameter4", mParameter4 } })
                     {
                         if (vReport.ReportParameters.Contains(vValue.Key))

@@ -8,7 +8,7 @@ namespace Raltalin.ReportViewer
     static class Program
     {
         /// <summary>
-        /// Shows the report the arguments name (as 007 starts it: Raltalin.ReportViewer.exe
+        /// Shows the report the arguments name (as Raltalin.Main starts it: Raltalin.ReportViewer.exe
         /// -rapporttyp=5 -periodid=3 ...), with the dates and amounts in the program's Swedish
         /// format. The form closes itself in its constructor when the report cannot be opened.
         /// </summary>
