@@ -492,8 +492,6 @@ namespace Raltalin.Main
       this.mInkomst.PeriodId = this.mPeriodId;
       this.mTillgang.PeriodId = this.mPeriodId;
       this.mBankmedelDisponeras.PeriodId = this.mPeriodId;
-      this.mBankmedelDisponeras.PeriodId = this.mPeriodId;
-      this.mBankmedelDisponeras.PeriodId = this.mPeriodId;
       this.mSkuld.PeriodId = this.mPeriodId;
     }
 
