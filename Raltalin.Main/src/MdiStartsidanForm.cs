@@ -72,19 +72,19 @@ namespace Raltalin.Main
                 message += $"{@"- Du har <span style=""color: #0080ff""><strong>"}{uppgifter.Count}{@"</strong></span> uppgifter som inte utförts. Klicka på Uppgifter i menyn ovan!<br>"}";
             }
 
-            var slask = BusinessManager.GetSettings().Autobackup();
+            var backupInstallning = BusinessManager.GetSettings().Autobackup();
 
             // Any value not starting with "false", in any letter case, counts as enabled and is
             // shown in brackets. WebDAV is only checked when automatic backup is off.
-            if (slask.StartsWith("false", StringComparison.CurrentCultureIgnoreCase) == false)
+            if (backupInstallning.StartsWith("false", StringComparison.CurrentCultureIgnoreCase) == false)
             {
-                message += $"{@"- Programmet skapar automatiskt en säkerhetskopia vid programavslut.<br><i>["}{slask}]</i><br>";
+                message += $"{@"- Programmet skapar automatiskt en säkerhetskopia vid programavslut.<br><i>["}{backupInstallning}]</i><br>";
             }
             else
             {
-                slask = BusinessManager.GetSettings().WebDav();
+                backupInstallning = BusinessManager.GetSettings().WebDav();
 
-                if (slask.StartsWith("false", StringComparison.CurrentCultureIgnoreCase) == false)
+                if (backupInstallning.StartsWith("false", StringComparison.CurrentCultureIgnoreCase) == false)
                 {
                     var path = RegistryTools.GetApplicationRegistryKey().GetValue("WebdavPath");
 
