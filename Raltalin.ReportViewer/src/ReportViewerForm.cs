@@ -134,93 +134,93 @@ namespace Raltalin.ReportViewer
         {
             switch (mRapportTyp)
             {
-                case 1:
+                case (int)CommonEnums.RapportTyp.ArsredovisningKontantmetoden:
                     GetReportName("Årsredovisning blankett");
                     break;
-                case 2:
+                case (int)CommonEnums.RapportTyp.ArsredovisningPeriodiseringsfond:
                     GetReportName("Årsredovisning blankett");
                     break;
-                case 3:
+                case (int)CommonEnums.RapportTyp.ArsredovisningResultatfordelningsmetoden:
                     GetReportName("Årsredovisning blankett");
                     break;
-                case 4:
+                case (int)CommonEnums.RapportTyp.ArsredovisningVardemetoden:
                     GetReportName("Årsredovisning blankett");
                     break;
-                case 5:
+                case (int)CommonEnums.RapportTyp.Kassabok:
                     GetReportName("Kassabok");
                     break;
-                case 16:
+                case (int)CommonEnums.RapportTyp.Transaktionsspecifikationkontoextra:
                     GetReportName("Kontospecifikation");
                     break;
-                case 6:
+                case (int)CommonEnums.RapportTyp.Kontospecifikationstransaktioner:
                     GetReportName("Kontospecifikation");
                     break;
-                case 18:
+                case (int)CommonEnums.RapportTyp.Computation:
                     GetReportName("Årsammanställning");
                     break;
-                case 19:
+                case (int)CommonEnums.RapportTyp.ComputationVarde:
                     GetReportName("Årsammanställning");
                     break;
-                case 11:
+                case (int)CommonEnums.RapportTyp.Korjournallista:
                     GetReportName("Körjournal lista");
                     break;
-                case 10:
+                case (int)CommonEnums.RapportTyp.Dagboklista:
                     GetReportName("Dagbok lista");
                     break;
-                case 7:
+                case (int)CommonEnums.RapportTyp.Kontaktpersonerlista:
                     GetReportName("Kontaktpersoner lista");
                     break;
-                case 8:
+                case (int)CommonEnums.RapportTyp.Bilagorlista:
                     GetReportName("Bilagor lista");
                     break;
-                case 13:
+                case (int)CommonEnums.RapportTyp.Tillgangsforteckning:
                     GetReportName("Tillgångsförteckning");
                     break;
-                case 9:
+                case (int)CommonEnums.RapportTyp.Arsredogorelse:
                     GetReportName("Årsredogörelse");
                     break;
-                case 20:
+                case (int)CommonEnums.RapportTyp.Huvudmanlista:
                     GetReportName("Huvudmän lista");
                     break;
-                case 22:
+                case (int)CommonEnums.RapportTyp.BankmedelLista:
                     GetReportName("Bankmedel lista");
                     break;
-                case 26:
+                case (int)CommonEnums.RapportTyp.SkuldLista:
                     GetReportName("Skulder lista");
                     break;
-                case 28:
+                case (int)CommonEnums.RapportTyp.TillgangLista:
                     GetReportName("Tillgångar lista");
                     break;
-                case 24:
+                case (int)CommonEnums.RapportTyp.VerifikationerLista:
                     GetReportName("Verifikationer lista");
                     break;
-                case 25:
+                case (int)CommonEnums.RapportTyp.VerifikationerListaRedo:
                     GetReportName("Verifikationer lista");
                     break;
-                case 23:
+                case (int)CommonEnums.RapportTyp.OverforingLista:
                     GetReportName("Överföringar lista");
                     break;
-                case 27:
+                case (int)CommonEnums.RapportTyp.AterkommandeTransaktionLista:
                     GetReportName("Återkommande händelser lista");
                     break;
-                case 30:
+                case (int)CommonEnums.RapportTyp.UppgifterLista:
                     GetReportName("Uppgifter lista");
                     break;
-                case 31:
+                case (int)CommonEnums.RapportTyp.VerifikationDetalj:
                     GetReportName("Verifikation detalj");
                     break;
-                case 32:
+                case (int)CommonEnums.RapportTyp.EkonomiskOversikt:
                     GetReportName("Ekonomisk översikt");
                     break;
-                case 33:
+                case (int)CommonEnums.RapportTyp.OvrigaUpplysningar:
                     GetReportName("Övriga upplysningar");
                     break;
-                case 34:
+                case (int)CommonEnums.RapportTyp.KostnadsRakning:
                     GetReportName("Kostnadsräkning");
                     break;
                 case 12:
                     break;
-                case 14:
+                case (int)CommonEnums.RapportTyp.VerifikationerListaSkuld:
                     break;
                 case 15:
 
@@ -228,25 +228,25 @@ namespace Raltalin.ReportViewer
                 case 17:
 
                     break;
-                case 21:
+                case (int)CommonEnums.RapportTyp.BankmedelListaKompakt:
                     GetReportName("Bankmedel lista");
                     break;
-                case 29:
+                case (int)CommonEnums.RapportTyp.VerifikationerListaBokslut:
                     GetReportName("Verifikationer lista");
                     break;
-                case 36:
+                case (int)CommonEnums.RapportTyp.EgendefineradRapport:
                     GetReportName("Egendefinerad1");
                     break;
-                case 37:
+                case (int)CommonEnums.RapportTyp.Arvodesunderlag:
                     GetReportName("Arvodesunderlag");
                     break;
-                case 38:
+                case (int)CommonEnums.RapportTyp.Omprovningavfv:
                     GetReportName("Omprövning av förvaltarskap");
                     break;
-                case 39:
+                case (int)CommonEnums.RapportTyp.SkuldDetalj:
                     GetReportName("Skuld detalj");
                     break;
-                case 40:
+                case (int)CommonEnums.RapportTyp.Dagbokpost:
                     GetReportName("Dagbokpost");
                     break;
             }
@@ -272,13 +272,13 @@ namespace Raltalin.ReportViewer
                     // values set by name after the switch, and the report is still shown.
                     switch (mRapportTyp)
                     {
-                        case 1:
+                        case (int)CommonEnums.RapportTyp.ArsredovisningKontantmetoden:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             Text = "rapport - årsredovisning kontantmetoden";
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 2:
+                        case (int)CommonEnums.RapportTyp.ArsredovisningPeriodiseringsfond:
                             // Types 2 to 4 share the template with type 1, and they also pass
                             // their own type number as Rapporttyp. Type 1 passes no Rapporttyp.
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
@@ -286,20 +286,20 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["Rapporttyp"].Value = mRapportTyp;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 3:
+                        case (int)CommonEnums.RapportTyp.ArsredovisningResultatfordelningsmetoden:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["Rapporttyp"].Value = mRapportTyp;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 4:
+                        case (int)CommonEnums.RapportTyp.ArsredovisningVardemetoden:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["Rapporttyp"].Value = mRapportTyp;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             Text = "rapport - sluträkning värdemetoden";
                             break;
-                        case 5:
+                        case (int)CommonEnums.RapportTyp.Kassabok:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             // Startdag and Slutdag take the integer day values as given on the
@@ -309,7 +309,7 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["KontoId"].Value = mKontoId;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId); ;
                             break;
-                        case 16:
+                        case (int)CommonEnums.RapportTyp.Transaktionsspecifikationkontoextra:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["Startdag"].Value = mFrandag;
@@ -320,7 +320,7 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["Rapporttyp"].Value = mRapportTyp;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 6:
+                        case (int)CommonEnums.RapportTyp.Kontospecifikationstransaktioner:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["Startdag"].Value = mFrandag;
@@ -329,19 +329,19 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["Rapporttyp"].Value = mRapportTyp;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 18:
+                        case (int)CommonEnums.RapportTyp.Computation:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["Rapporttyp"].Value = mRapportTyp;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 19:
+                        case (int)CommonEnums.RapportTyp.ComputationVarde:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["Rapporttyp"].Value = mRapportTyp;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 11:
+                        case (int)CommonEnums.RapportTyp.Korjournallista:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["Startdag"].Value = mFrandag;
@@ -351,7 +351,7 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["Sorteringsordning"].Value = (CommonEnums.Sorteringsordning)mSorteringsordning;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 10:
+                        case (int)CommonEnums.RapportTyp.Dagboklista:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["Startdag"].Value = mFrandag;
@@ -359,38 +359,38 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["Sorteringsordning"].Value = (CommonEnums.Sorteringsordning)mSorteringsordning;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 7:
-                        case 37:
+                        case (int)CommonEnums.RapportTyp.Kontaktpersonerlista:
+                        case (int)CommonEnums.RapportTyp.Arvodesunderlag:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 8:
+                        case (int)CommonEnums.RapportTyp.Bilagorlista:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             vReport.ReportParameters["Ar"].Value = mAr;
                             break;
-                        case 13:
+                        case (int)CommonEnums.RapportTyp.Tillgangsforteckning:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 21:
-                        case 22:
+                        case (int)CommonEnums.RapportTyp.BankmedelListaKompakt:
+                        case (int)CommonEnums.RapportTyp.BankmedelLista:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["Rapporttyp"].Value = mRapportTyp;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 26:
+                        case (int)CommonEnums.RapportTyp.SkuldLista:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 28:
+                        case (int)CommonEnums.RapportTyp.TillgangLista:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 24:
+                        case (int)CommonEnums.RapportTyp.VerifikationerLista:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             // Types 24 and 25 share one template, and here the report type number
@@ -398,24 +398,24 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["Verifikationtyp"].Value = mRapportTyp;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 25:
-                        case 29:
+                        case (int)CommonEnums.RapportTyp.VerifikationerListaRedo:
+                        case (int)CommonEnums.RapportTyp.VerifikationerListaBokslut:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["Verifikationtyp"].Value = mRapportTyp;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 23:
+                        case (int)CommonEnums.RapportTyp.OverforingLista:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 27:
+                        case (int)CommonEnums.RapportTyp.AterkommandeTransaktionLista:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 31:
+                        case (int)CommonEnums.RapportTyp.VerifikationDetalj:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             // Only type 31 uses the public TransaktionsTyp and TransaktionsID
@@ -424,26 +424,26 @@ namespace Raltalin.ReportViewer
                             vReport.ReportParameters["VerifikationId"].Value = TransaktionsID;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 32:
+                        case (int)CommonEnums.RapportTyp.EkonomiskOversikt:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 33:
+                        case (int)CommonEnums.RapportTyp.OvrigaUpplysningar:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 34:
+                        case (int)CommonEnums.RapportTyp.KostnadsRakning:
                             vReport.ReportParameters["HuvudmanId"].Value = mHuvudmanId;
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 39:
+                        case (int)CommonEnums.RapportTyp.SkuldDetalj:
                             vReport.ReportParameters["SkuldId"].Value = mKontoId;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             break;
-                        case 40:
+                        case (int)CommonEnums.RapportTyp.Dagbokpost:
                             vReport.ReportParameters["Ar"].Value = mAr;
                             vReport.ReportParameters["HuvudmanNamn"].Value = BusinessManager.GetHuvudmanBusiness().GetFullNameById(mHuvudmanId);
                             vReport.ReportParameters["DagbokpostId"].Value = Convert.ToInt32(mParameter3);
