@@ -54,21 +54,25 @@ namespace Raltalin.Main
             if (chkAnvandsSomFastighet.Checked) mUtgiftDto.Kod = (int) CommonEnums.UtgiftKoder.UtgiftRadKod2;
             try
             {
+                // Duplicate names are checked only within the same plan, for a new item and for a
+                // renamed one; a new item's loaded name is empty.
+                if (!string.Equals(mUtgiftDto.Namn, mOldName, StringComparison.OrdinalIgnoreCase) &&
+                    BusinessManager.GetExpense().GetByName(mUtgiftDto.Namn, mUtgiftDto.KontoplanId) != null)
+                {
+                    RadMessageBox.Show(
+                        $@"Kunde inte spara utgiftspost.{Environment.NewLine}{Environment.NewLine}Namnet används redan i denna kontoplan. " +
+                        "Ändra namnet på utgiftsposten!", SettingsTool.GetApplicationNameAndVersion(),
+                        MessageBoxButtons.OK,
+                        RadMessageIcon.Error);
+                    RadMessageBox.Instance.Dispose();
+                    txtName.Focus();
+                    txtName.SelectAll();
+                    // Returns without Close so the dialog stays open for the name to be
+                    // changed.
+                    return;
+                }
                 if (mTransaktionId != 0)
                 {
-                    if (!string.Equals(mUtgiftDto.Namn, mOldName, StringComparison.OrdinalIgnoreCase) &&
-                        BusinessManager.GetExpense().GetByName(mUtgiftDto.Namn, mUtgiftDto.KontoplanId) != null)
-                    {
-                        RadMessageBox.Show(
-                            $@"Kunde inte spara utgiftspost.{Environment.NewLine}{Environment.NewLine}Namnet används redan i denna kontoplan. " +
-                            "Ändra namnet på utgiftsposten!", SettingsTool.GetApplicationNameAndVersion(),
-                            MessageBoxButtons.OK,
-                            RadMessageIcon.Error);
-                        RadMessageBox.Instance.Dispose();
-                        txtName.Focus();
-                        txtName.SelectAll();
-                        return;
-                    }
                     if (BusinessManager.GetAccountScheme().UpdateExpense(mUtgiftDto) == 1)
                     {
                         // Renames every use of the loaded name to the new name within this plan,
@@ -86,23 +90,6 @@ namespace Raltalin.Main
                 }
                 else
                 {
-                    // Duplicate names are checked only within the same
-                    // plan.
-                    var Utgiftspost = BusinessManager.GetExpense().GetByName(mUtgiftDto.Namn, mUtgiftDto.KontoplanId);
-                    if (Utgiftspost != null)
-                    {
-                        RadMessageBox.Show(
-                            $@"Kunde inte spara utgiftspost.{Environment.NewLine}{Environment.NewLine}Namnet används redan i denna kontoplan. " +
-                            "Ändra namnet på utgiftsposten!", SettingsTool.GetApplicationNameAndVersion(),
-                            MessageBoxButtons.OK,
-                            RadMessageIcon.Error);
-                        RadMessageBox.Instance.Dispose();
-                        txtName.Focus();
-                        txtName.SelectAll();
-                        // Returns without Close so the dialog stays open for the name to be
-                        // changed.
-                        return;
-                    }
                     DialogResult = BusinessManager.GetAccountScheme().AddExpense(mUtgiftDto) > 0
                         ? DialogResult.OK
                         : DialogResult.No;
@@ -137,21 +124,25 @@ namespace Raltalin.Main
             if (chkAnvandsSomFastighet.Checked) mInkomstDto.Kod = (int) CommonEnums.InkomstKoder.StandardRegelFastigheter;
             try
             {
+                // Duplicate names are checked only within the same plan, for a new item and for a
+                // renamed one; a new item's loaded name is empty.
+                if (!string.Equals(mInkomstDto.Namn, mOldName, StringComparison.OrdinalIgnoreCase) &&
+                    BusinessManager.GetIncome().GetByName(mInkomstDto.Namn, mInkomstDto.KontoplanId) != null)
+                {
+                    RadMessageBox.Show(
+                        $@"Kunde inte spara inkomstpost.{Environment.NewLine}{Environment.NewLine}Namnet används redan i denna kontoplan. " +
+                        "Ändra namnet på inkomstposten!", SettingsTool.GetApplicationNameAndVersion(),
+                        MessageBoxButtons.OK,
+                        RadMessageIcon.Error);
+                    RadMessageBox.Instance.Dispose();
+                    txtName.Focus();
+                    txtName.SelectAll();
+                    // Returns without Close so the dialog stays open for the name to be
+                    // changed.
+                    return;
+                }
                 if (mTransaktionId != 0)
                 {
-                    if (!string.Equals(mInkomstDto.Namn, mOldName, StringComparison.OrdinalIgnoreCase) &&
-                        BusinessManager.GetIncome().GetByName(mInkomstDto.Namn, mInkomstDto.KontoplanId) != null)
-                    {
-                        RadMessageBox.Show(
-                            $@"Kunde inte spara inkomstpost.{Environment.NewLine}{Environment.NewLine}Namnet används redan i denna kontoplan. " +
-                            "Ändra namnet på inkomstposten!", SettingsTool.GetApplicationNameAndVersion(),
-                            MessageBoxButtons.OK,
-                            RadMessageIcon.Error);
-                        RadMessageBox.Instance.Dispose();
-                        txtName.Focus();
-                        txtName.SelectAll();
-                        return;
-                    }
                     if (BusinessManager.GetAccountScheme().UpdateIncome(mInkomstDto) == 1)
                     {
                         DialogResult = BusinessManager.GetAccountScheme()
@@ -176,19 +167,6 @@ namespace Raltalin.Main
                 }
                 else
                 {
-                    var inkomstPost = BusinessManager.GetIncome().GetByName(mInkomstDto.Namn, mInkomstDto.KontoplanId);
-                    if (inkomstPost != null)
-                    {
-                        RadMessageBox.Show(
-                            $@"Kunde inte spara inkomstpost.{Environment.NewLine}{Environment.NewLine}Namnet används redan i denna kontoplan. " +
-                            "Ändra namnet på inkomstposten!", SettingsTool.GetApplicationNameAndVersion(),
-                            MessageBoxButtons.OK,
-                            RadMessageIcon.Error);
-                        RadMessageBox.Instance.Dispose();
-                        txtName.Focus();
-                        txtName.SelectAll();
-                        return;
-                    }
                     DialogResult = BusinessManager.GetAccountScheme().AddIncome(mInkomstDto) > 0
                         ? DialogResult.OK
                         : DialogResult.No;
