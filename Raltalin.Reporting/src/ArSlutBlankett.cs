@@ -96,8 +96,8 @@ namespace Raltalin.Reporting
             dto.BankmedelSummaSlut = mBankmedelSummaSlut;
             dto.BankmedelSummaStartFormatterad = FormatUtility.FormatAmountToPresentationValue(mBankmedelSummaStart, CommonEnums.Nummerformat.Tusen);
             dto.BankmedelSummaSlutFormatterad = FormatUtility.FormatAmountToPresentationValue(mBankmedelSummaSlut, CommonEnums.Nummerformat.Tusen);
-            dto.BankmedelSummaDiff = 0;
-            dto.BankmedelSummaDiffFormatterad = FormatUtility.FormatAmountToPresentationValue(mBankmedelSummaSlut, CommonEnums.Nummerformat.Tusen);
+            dto.BankmedelSummaDiff = mBankmedelSummaSlut.GetValueOrDefault() - mBankmedelSummaStart;
+            dto.BankmedelSummaDiffFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelSummaDiff, CommonEnums.Nummerformat.Tusen);
             dto.BankmedelSummaForgaende = BusinessManager.GetKontoBusiness(Enums.CommonEnums.KontoTyp.Bankmedel, mPeriodId).GetEndingBalanceForgaendePeriod();
             dto.BankmedelSummaForgaendeFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelSummaForgaende, CommonEnums.Nummerformat.Tusen);
 
@@ -233,7 +233,7 @@ namespace Raltalin.Reporting
             dto.TillgangarEjFastEjBankSummaSlutFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.TillgangarKoptaSumma, CommonEnums.Nummerformat.Tusen);
             // This is the opening value plus purchases minus sales. For example, a start of 500,
             // purchases of 40 and sales of 60 give 480.
-            dto.TillgangarEjFastEjBankSummaIngVardePlusKopMinusSaljFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.TillgangarSummaStart + dto.TillgangarKoptaSumma - dto.TillgangarSaldaSumma, CommonEnums.Nummerformat.Tusen);
+            dto.TillgangarEjFastEjBankSummaIngVardePlusKopMinusSaljFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.VardepapperSummaStart + dto.TillgangarKoptaSumma - dto.TillgangarSaldaSumma, CommonEnums.Nummerformat.Tusen);
             dto.TillgangarSummaForgaende = BusinessManager.GetKontoBusiness(Enums.CommonEnums.KontoTyp.Tillgangar, mPeriodId).GetEndingBalanceForgaendePeriod();
             dto.TillgangarSummaForgaendeFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.TillgangarSummaForgaende, CommonEnums.Nummerformat.Tusen);
             
@@ -296,13 +296,13 @@ namespace Raltalin.Reporting
             if (dto.VardeforandringTillgangar >0)
             {
                 dto.Formatteringar.VardeforandringNegativ = "-";
-                dto.Formatteringar.VardeforandringPositiv = dto.Formatteringar.TillgangarSummaExklFastigheterSlut;
+                dto.Formatteringar.VardeforandringPositiv = dto.VardeforandringTillgangarFormatterad;
 
             }
             if (dto.VardeforandringTillgangar <0)
             {
                 dto.Formatteringar.VardeforandringPositiv = "-";
-                dto.Formatteringar.VardeforandringNegativ = dto.Formatteringar.TillgangarSummaExklFastigheterSlut;
+                dto.Formatteringar.VardeforandringNegativ = dto.VardeforandringTillgangarFormatterad;
             }
 
             dto.Formatteringar.VardeforandringTillgangarInklFastigheter = FormatUtility.FormatAmountToPresentationValue(dto.VardeforandringTillgangar, CommonEnums.Nummerformat.Tusen);
@@ -406,8 +406,8 @@ namespace Raltalin.Reporting
             dto.BankmedelSummaSlut = mBankmedelSummaSlut;
             dto.BankmedelSummaStartFormatterad = FormatUtility.FormatAmountToPresentationValue(mBankmedelSummaStart, CommonEnums.Nummerformat.Tusen);
             dto.BankmedelSummaSlutFormatterad = FormatUtility.FormatAmountToPresentationValue(mBankmedelSummaSlut, CommonEnums.Nummerformat.Tusen);
-            dto.BankmedelSummaDiff = 0;
-            dto.BankmedelSummaDiffFormatterad = FormatUtility.FormatAmountToPresentationValue(mBankmedelSummaSlut, CommonEnums.Nummerformat.Tusen);
+            dto.BankmedelSummaDiff = mBankmedelSummaSlut.GetValueOrDefault() - mBankmedelSummaStart;
+            dto.BankmedelSummaDiffFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelSummaDiff, CommonEnums.Nummerformat.Tusen);
             dto.BankmedelSummaForgaende = BusinessManager.GetKontoBusiness(Enums.CommonEnums.KontoTyp.Bankmedel, mPeriodId).GetEndingBalanceForgaendePeriod();
             dto.BankmedelSummaForgaendeFormatterad = FormatUtility.FormatAmountToPresentationValue(dto.BankmedelSummaForgaende, CommonEnums.Nummerformat.Tusen);
 
