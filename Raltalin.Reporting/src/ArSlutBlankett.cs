@@ -589,13 +589,13 @@ namespace Raltalin.Reporting
             if (dto.VardeforandringTillgangar > 0)
             {
                 dto.Formatteringar.VardeforandringNegativ = "-";
-                dto.Formatteringar.VardeforandringPositiv = dto.Formatteringar.TillgangarSummaExklFastigheterSlut;
+                dto.Formatteringar.VardeforandringPositiv = dto.VardeforandringTillgangarFormatterad;
 
             }
             if (dto.VardeforandringTillgangar < 0)
             {
                 dto.Formatteringar.VardeforandringPositiv = "-";
-                dto.Formatteringar.VardeforandringNegativ = dto.Formatteringar.TillgangarSummaExklFastigheterSlut;
+                dto.Formatteringar.VardeforandringNegativ = dto.VardeforandringTillgangarFormatterad;
             }
 
             dto.Formatteringar.VardeforandringTillgangarInklFastigheter = FormatUtility.FormatAmountToPresentationValue(dto.VardeforandringTillgangar, CommonEnums.Nummerformat.Tusen);
