@@ -245,34 +245,33 @@ namespace Raltalin.Business
         {
             if (BackupOrginalDb())
             {
-                // Each call overwrites runResult, so only the result of the last script decides
-                // whether the later steps run. A missing or failing earlier script does not stop
-                // the chain.
+                // A missing or failing script (-1) stops the chain, so the version stays at the
+                // last script that succeeded and the later steps do not run.
                 int runResult = 0;
-                runResult = RunScriptUpdates("2012.0.0.0");
-                runResult = RunScriptUpdates("2012.1.0.0");
-                runResult = RunScriptUpdates("2012.2.0.0");
-                runResult = RunScriptUpdates("2012.3.0.0");
-                runResult = RunScriptUpdates("2012.4.0.0");
-                runResult = RunScriptUpdates("2013.0.0.0");
-                runResult = RunScriptUpdates("2013.1.0.0");
-                runResult = RunScriptUpdates("2013.2.0.0");
-                runResult = RunScriptUpdates("2013.3.0.0");
-                runResult = RunScriptUpdates("2014.0.0.0");
-                runResult = RunScriptUpdates("2014.1.0.0");
-                runResult = RunScriptUpdates("2015.0.0.0");
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.4.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 // Period ids are filled in only after all scripts have run. The periodid columns
                 // and the period data read by Run2015Update must exist by then.
                 if (runResult == 1)
@@ -305,7 +304,7 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                     return RunTemplateUpdates();
             }
@@ -320,10 +319,8 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                // This result is overwritten on the next line, so only the 2018.2.0.0 script
-                // decides success.
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                     return RunTemplateUpdates();
             }
@@ -337,9 +334,9 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                     return RunTemplateUpdates();
             }
@@ -353,10 +350,10 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                     return RunTemplateUpdates();
             }
@@ -370,11 +367,11 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                     return RunTemplateUpdates();
             }
@@ -388,15 +385,15 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                     return RunTemplateUpdates();
             }
@@ -410,14 +407,14 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                     return RunTemplateUpdates();
             }
@@ -432,13 +429,13 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                     return RunTemplateUpdates();
             }
@@ -452,12 +449,12 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                     return RunTemplateUpdates();
             }
@@ -471,32 +468,31 @@ namespace Raltalin.Business
         {
             if (BackupOrginalDb())
             {
-                // Only the last assignment is tested below. Earlier script results are discarded.
                 int runResult = 0;
-                runResult = RunScriptUpdates("2012.1.0.0");
-                runResult = RunScriptUpdates("2012.2.0.0");
-                runResult = RunScriptUpdates("2012.3.0.0");
-                runResult = RunScriptUpdates("2012.4.0.0");
-                runResult = RunScriptUpdates("2013.0.0.0");
-                runResult = RunScriptUpdates("2013.1.0.0");
-                runResult = RunScriptUpdates("2013.2.0.0");
-                runResult = RunScriptUpdates("2013.3.0.0");
-                runResult = RunScriptUpdates("2014.0.0.0");
-                runResult = RunScriptUpdates("2014.1.0.0");
-                runResult = RunScriptUpdates("2015.0.0.0");
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
-                // The period id pass runs only if the 2018.2.0.0 script returned 1.
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.4.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
+                // The period id pass runs only if every script returned 1.
                 if (runResult == 1)
                 {
                     try
@@ -522,28 +518,28 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2012.2.0.0");
-                runResult = RunScriptUpdates("2012.3.0.0");
-                runResult = RunScriptUpdates("2012.4.0.0");
-                runResult = RunScriptUpdates("2013.0.0.0");
-                runResult = RunScriptUpdates("2013.1.0.0");
-                runResult = RunScriptUpdates("2013.2.0.0");
-                runResult = RunScriptUpdates("2013.3.0.0");
-                runResult = RunScriptUpdates("2014.0.0.0");
-                runResult = RunScriptUpdates("2014.1.0.0");
-                runResult = RunScriptUpdates("2015.0.0.0");
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.4.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                 {
                     try
@@ -569,27 +565,27 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2012.3.0.0");
-                runResult = RunScriptUpdates("2012.4.0.0");
-                runResult = RunScriptUpdates("2013.0.0.0");
-                runResult = RunScriptUpdates("2013.1.0.0");
-                runResult = RunScriptUpdates("2013.2.0.0");
-                runResult = RunScriptUpdates("2013.3.0.0");
-                runResult = RunScriptUpdates("2014.0.0.0");
-                runResult = RunScriptUpdates("2014.1.0.0");
-                runResult = RunScriptUpdates("2015.0.0.0");
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.4.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                 {
                     try
@@ -615,26 +611,26 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2012.4.0.0");
-                runResult = RunScriptUpdates("2013.0.0.0");
-                runResult = RunScriptUpdates("2013.1.0.0");
-                runResult = RunScriptUpdates("2013.2.0.0");
-                runResult = RunScriptUpdates("2013.3.0.0");
-                runResult = RunScriptUpdates("2014.0.0.0");
-                runResult = RunScriptUpdates("2014.1.0.0");
-                runResult = RunScriptUpdates("2015.0.0.0");
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2012.4.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                 {
                     try
@@ -660,25 +656,25 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2013.0.0.0");
-                runResult = RunScriptUpdates("2013.1.0.0");
-                runResult = RunScriptUpdates("2013.2.0.0");
-                runResult = RunScriptUpdates("2013.3.0.0");
-                runResult = RunScriptUpdates("2014.0.0.0");
-                runResult = RunScriptUpdates("2014.1.0.0");
-                runResult = RunScriptUpdates("2015.0.0.0");
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                 {
                     try
@@ -704,24 +700,24 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2013.1.0.0");
-                runResult = RunScriptUpdates("2013.2.0.0");
-                runResult = RunScriptUpdates("2013.3.0.0");
-                runResult = RunScriptUpdates("2014.0.0.0");
-                runResult = RunScriptUpdates("2014.1.0.0");
-                runResult = RunScriptUpdates("2015.0.0.0");
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                 {
                     try
@@ -747,23 +743,23 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2013.2.0.0");
-                runResult = RunScriptUpdates("2013.3.0.0");
-                runResult = RunScriptUpdates("2014.0.0.0");
-                runResult = RunScriptUpdates("2014.1.0.0");
-                runResult = RunScriptUpdates("2015.0.0.0");
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                 {
                     try
@@ -789,22 +785,22 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2013.3.0.0");
-                runResult = RunScriptUpdates("2014.0.0.0");
-                runResult = RunScriptUpdates("2014.1.0.0");
-                runResult = RunScriptUpdates("2015.0.0.0");
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2013.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                 {
                     try
@@ -830,21 +826,21 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2014.0.0.0");
-                runResult = RunScriptUpdates("2014.1.0.0");
-                runResult = RunScriptUpdates("2015.0.0.0");
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                 {
                     try
@@ -870,20 +866,20 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2014.1.0.0");
-                runResult = RunScriptUpdates("2015.0.0.0");
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2014.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                 {
                     try
@@ -910,19 +906,19 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2015.0.0.0");
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                 {
                     try
@@ -949,18 +945,18 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2015.1.0.0");
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                     return RunTemplateUpdates();
             }
@@ -974,17 +970,17 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2015.2.0.0");
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                     return RunTemplateUpdates();
             }
@@ -998,16 +994,16 @@ namespace Raltalin.Business
             if (BackupOrginalDb())
             {
                 int runResult = 0;
-                runResult = RunScriptUpdates("2015.3.0.0");
-                runResult = RunScriptUpdates("2016.0.0.0");
-                runResult = RunScriptUpdates("2016.0.0.1");
-                runResult = RunScriptUpdates("2016.2.0.0");
-                runResult = RunScriptUpdates("2016.3.0.0");
-                runResult = RunScriptUpdates("2017.0.0.0");
-                runResult = RunScriptUpdates("2017.1.0.0");
-                runResult = RunScriptUpdates("2018.0.0.0");
-                runResult = RunScriptUpdates("2018.1.0.0");
-                runResult = RunScriptUpdates("2018.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2015.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.0.0.1");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.2.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2016.3.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2017.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.0.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.1.0.0");
+                if (runResult >= 0) runResult = RunScriptUpdates("2018.2.0.0");
                 if (runResult == 1)
                     return RunTemplateUpdates();
             }

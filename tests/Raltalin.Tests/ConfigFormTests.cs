@@ -176,11 +176,23 @@ namespace Raltalin.Tests
             {
                 FormTestHelper.NewWard("Erik");
                 SetSetting("version", "2017.1.0.0");
-                typeof(ApplicationForm).Assembly.GetType("Raltalin.Main.Program").GetMethod("CheckUpdates", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
+                var checkUpdates = typeof(ApplicationForm).Assembly.GetType("Raltalin.Main.Program").GetMethod("CheckUpdates", BindingFlags.Static | BindingFlags.NonPublic);
+                checkUpdates.Invoke(null, null);
 
                 Assert.Empty(FormTestHelper.Dialogs);
                 Assert.Equal("2018.2.0.0", BusinessManager.GetSettings().GetByName("version").Value);
                 Assert.Contains(BusinessManager.GetHuvudmanBusiness().GetAll(), pWard => pWard.Fornamn == "Erik");
+
+                // A script that fails stops the chain at the version before it, and the start says so.
+                string script = Path.Combine(SettingsTool.GetScriptsPath(), "update_2018.1.0.0.sql");
+                File.Move(script, script + ".bak");
+                SetSetting("version", "2017.1.0.0");
+                FormTestHelper.Answer(DialogResult.OK);
+                checkUpdates.Invoke(null, null);
+                File.Move(script + ".bak", script);
+                Assert.StartsWith("Ett fel inträffade vid kontroll av uppdateringar", FormTestHelper.Dialogs.Single());
+                Assert.Equal("2018.0.0.0", BusinessManager.GetSettings().GetByName("version").Value);
+                SetSetting("version", "2018.2.0.0");
             });
         }
 
