@@ -171,9 +171,15 @@ namespace Raltalin.Business
 
           }
           // Manad and Ar are taken from the computed date so the due check in
-          // GetCurrentTransactions matches it. For a December SkapadDatum they are not set here,
-          // and TransaktionDatum keeps its default.
+          // GetCurrentTransactions matches it.
           lNewTransactionRequest.Manad = lNewTransactionRequest.TransaktionDatum.Month;
+          lNewTransactionRequest.Ar = lNewTransactionRequest.TransaktionDatum.Year;
+        }
+        else
+        {
+          // Created in December: the first request falls in January of the next year.
+          lNewTransactionRequest.TransaktionDatum = new DateTime(pAutoTransactionDto.SkapadDatum.Year + 1, 1, pAutoTransactionDto.Transaktionsdag);
+          lNewTransactionRequest.Manad = 1;
           lNewTransactionRequest.Ar = lNewTransactionRequest.TransaktionDatum.Year;
         }
 
@@ -267,6 +273,11 @@ namespace Raltalin.Business
         if (lAutoTransactionDto.AktuellTransaktionsbegaran.Ar < DateTime.Now.Year)
         {
           mAutoTransactionsList.Add(lAutoTransactionDto);
+          continue;
+        }
+
+        if (lAutoTransactionDto.AktuellTransaktionsbegaran.Ar > DateTime.Now.Year)
+        {
           continue;
         }
 
@@ -459,13 +470,12 @@ namespace Raltalin.Business
             // kolla att transaktionsdatumet passar inom nu valda månaden datum
             if (lTransactionDateOfMonth > lLastDayOfMonth)
             {
-              // The year comes from SkapadDatum, not from the request.
-              pAutoTransactionDto.AktuellTransaktionsbegaran.TransaktionDatum = new DateTime(pAutoTransactionDto.SkapadDatum.Year,
+              pAutoTransactionDto.AktuellTransaktionsbegaran.TransaktionDatum = new DateTime(pAutoTransactionDto.AktuellTransaktionsbegaran.Ar,
                 pAutoTransactionDto.AktuellTransaktionsbegaran.Manad, lLastDayOfMonth);
             }
             else
             {
-              pAutoTransactionDto.AktuellTransaktionsbegaran.TransaktionDatum = new DateTime(pAutoTransactionDto.SkapadDatum.Year,
+              pAutoTransactionDto.AktuellTransaktionsbegaran.TransaktionDatum = new DateTime(pAutoTransactionDto.AktuellTransaktionsbegaran.Ar,
                 pAutoTransactionDto.AktuellTransaktionsbegaran.Manad, lTransactionDateOfMonth);
             }
 

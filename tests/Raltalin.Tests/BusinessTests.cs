@@ -126,6 +126,33 @@ namespace Raltalin.Tests
         }
 
         [Fact]
+        public void StandingTransactionCreatedInDecemberFallsInJanuaryAndKeepsTheRequestsYear()
+        {
+            var ward = NewWard("Dora");
+            int bank = Account(ward, CommonEnums.KontoTyp.Bankmedel, "Lönekonto", 1, 1000000, null);
+            var standing = BusinessManager.GetAutotransactions();
+            var dto = new AutoTransactionDto
+            {
+                UrsprungsTransaktionId = Book(ward, bank, CommonEnums.TransaktionTyp.Utgift, "Hyra", 349, -500000, 1), HuvudmanId = ward.Id, TransaktionTyp = (int)CommonEnums.TransaktionTyp.Utgift,
+                Namn = "Hyra", Notering = "", Belopp = -500000, Ar = 2018, PeriodId = ward.Period, Bankkonto1Id = bank, Transaktionsdag = 29, SkapadDatum = new DateTime(2018, 12, 15)
+            };
+            Assert.True(standing.Add(dto) > 0);
+            var due = standing.GetCurrentTransactions(ward.Period).Single();
+            Assert.Equal(new DateTime(2019, 1, 29), due.AktuellTransaktionsbegaran.TransaktionDatum);
+
+            dto = standing.GetById(due.Id);
+            Assert.True(standing.RegisterAutoTransaction(dto) > 0);
+            Assert.Equal(new DateTime(2019, 2, 28), standing.GetById(due.Id).AktuellTransaktionsbegaran.TransaktionDatum);
+
+            // Created in December this year, its first request falls next year and is not due yet.
+            dto.Id = 0;
+            dto.UrsprungsTransaktionId = Book(ward, bank, CommonEnums.TransaktionTyp.Utgift, "Mat", 350, -100000, 3);
+            dto.SkapadDatum = new DateTime(DateTime.Now.Year, 12, 1);
+            Assert.True(standing.Add(dto) > 0);
+            Assert.Equal(due.Id, standing.GetCurrentTransactions(ward.Period).Single().Id);
+        }
+
+        [Fact]
         public void AssetsAndDebtsKeepTheirOwnBalances()
         {
             var ward = NewWard("Erik");
