@@ -1161,6 +1161,8 @@ namespace Raltalin.Main
 
                 default:
                     e.Cancel = !File.Exists(e.NewValue.ToString());
+                    if (e.Cancel)
+                        return;
                     this.btnSparaLogotyp.Enabled = true;
 
                     fileInfo = new FileInfo(e.NewValue.ToString());
@@ -1181,7 +1183,7 @@ namespace Raltalin.Main
                     break;
             }
 
-            if (fileInfo.Length > 30000)
+            if (fileInfo.Length > 300000)
             {
                 RadMessageBox.Show("Storleken på bildfilen överstiger 300kb.", SettingsTool.GetApplicationNameAndVersion(),
                                    MessageBoxButtons.OK, RadMessageIcon.Info);

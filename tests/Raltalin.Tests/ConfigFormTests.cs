@@ -1,5 +1,7 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -193,6 +195,41 @@ namespace Raltalin.Tests
                 Assert.StartsWith("Ett fel inträffade vid kontroll av uppdateringar", FormTestHelper.Dialogs.Single());
                 Assert.Equal("2018.0.0.0", BusinessManager.GetSettings().GetByName("version").Value);
                 SetSetting("version", "2018.2.0.0");
+            });
+        }
+
+        [Fact]
+        public void LogotypChosenInKonfigurationIsSavedAndShown()
+        {
+            FormTestHelper.Run(() =>
+            {
+                // A picture of some tens of kilobytes, under the 300 kB that the form allows.
+                string logo = Path.Combine(Path.GetTempPath(), "logotyp.png");
+                var random = new Random(1);
+                using (var bitmap = new Bitmap(150, 150))
+                {
+                    for (int x = 0; x < 150; x++)
+                        for (int y = 0; y < 150; y++)
+                            bitmap.SetPixel(x, y, Color.FromArgb(random.Next(256), random.Next(256), random.Next(256)));
+                    bitmap.Save(logo, ImageFormat.Png);
+                }
+                Assert.InRange(new FileInfo(logo).Length, 30000, 300000);
+                using (var app = OpenApplication())
+                {
+                    var form = OpenFromMenu<KonfigureraForm>(app, "mnuKonfiguration");
+                    SelectSection(form, "Rapporter / utskrifter");
+                    var browse = FormTestHelper.Field<RadBrowseEditor>(form, "radBrowseLogotyp");
+                    browse.Value = Path.Combine(Path.GetTempPath(), "finns-inte.png");
+                    Assert.Null(browse.Value);
+                    browse.Value = logo;
+                    Assert.Equal(logo, browse.Value);
+
+                    FormTestHelper.Answer(DialogResult.Yes);
+                    FormTestHelper.Answer(DialogResult.OK);
+                    FormTestHelper.Click(FormTestHelper.Field<RadButton>(form, "btnSparaLogotyp"));
+                    Assert.Equal("Logotypen har sparats.", FormTestHelper.Dialogs.Last());
+                    Assert.Equal(150, FormTestHelper.Field<PictureBox>(form, "picLogotyp").Image.Width);
+                }
             });
         }
 
