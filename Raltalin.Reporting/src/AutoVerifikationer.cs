@@ -1,6 +1,7 @@
 using Raltalin.Business;
 using Raltalin.Dto;
 using System.ComponentModel;
+using System.Linq;
 
 namespace Raltalin.Reporting
 {
@@ -15,15 +16,13 @@ namespace Raltalin.Reporting
         public AutoVerifikationerRapportDto GetReportData(int PeriodId)
         {
             var period = BusinessManager.GetPeriodBusiness().GetById(PeriodId);
-            // BeloppTotalt is set to 0 here, and nothing in this method sums the transactions into
-            // it.
             var _ReportData = new AutoVerifikationerRapportDto
             {
                 Ar = period.Ar,
                 HuvudmanNamn = BusinessManager.GetHuvudmanBusiness().GetById(period.HuvudmanId).ForOchEfternamn,
                 AutoVerifikationer = BusinessManager.GetAutotransactions().GetAll(PeriodId),
-                BeloppTotalt = 0
             };
+            _ReportData.BeloppTotalt = _ReportData.AutoVerifikationer.Sum(a => a.Belopp);
             // The dates are formatted with the current culture's short date pattern.
             _ReportData.PeriodStart = period.PeriodStartDatum.ToShortDateString();
             _ReportData.PeriodSlut = period.PeriodSlutDatum.ToShortDateString();

@@ -201,6 +201,7 @@ namespace Raltalin.Tests
 
             text = Render("Återkommande händelser lista", null, "PeriodId", mData.PeriodId, "HuvudmanNamn", Name());
             Assert.Contains("Hyra\tUtgift\t25\tLönekonto\t\t" + Amount(-30000), text);
+            Assert.Equal(-30000, new Raltalin.Reporting.AutoVerifikationer().GetReportData(mData.PeriodId).BeloppTotalt);
 
             text = Render("Ekonomi årsgraf", null, "HuvudmanId", mData.WardId, "Ar", 2018);
             Assert.Contains("Ekonomi 2018", text);
