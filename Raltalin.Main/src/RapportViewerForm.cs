@@ -64,8 +64,8 @@ namespace Raltalin.Main
         }
 
         /// <summary>
-        /// Only the report type and one string, with mPeriodId left at 0. Huvudmanlista and
-        /// Dagbokpost read that string as mParameter3.
+        /// Only the report type and one string, with mPeriodId left at 0. Huvudmanlista reads that
+        /// string as mParameter3; Dagbokpost needs the period and is opened with the one below.
         /// </summary>
         public RapportViewerForm(CommonEnums.RapportTyp pRapportTyp, string param1)
         {
